@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IBuyingItemMoreBusiness instances for callers.
+    /// </summary>
+    public interface IBuyingItemMoreBusinessFactory
+    {
+        IBuyingItemMoreBusiness CreateBuyingItemMoreBusiness();
+    }
+}

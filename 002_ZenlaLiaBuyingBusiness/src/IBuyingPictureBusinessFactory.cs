@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IBuyingPictureBusiness instances for callers.
+    /// </summary>
+    public interface IBuyingPictureBusinessFactory
+    {
+        IBuyingPictureBusiness CreateBuyingPictureBusiness();
+    }
+}

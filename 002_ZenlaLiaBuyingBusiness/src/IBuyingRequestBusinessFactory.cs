@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IBuyingRequestBusiness instances for callers.
+    /// </summary>
+    public interface IBuyingRequestBusinessFactory
+    {
+        IBuyingRequestBusiness CreateBuyingRequestBusiness();
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IChatRecordsBusiness instances for callers.
+    /// </summary>
+    public interface IChatRecordsBusinessFactory
+    {
+        IChatRecordsBusiness CreateChatRecordsBusiness();
+    }
+}

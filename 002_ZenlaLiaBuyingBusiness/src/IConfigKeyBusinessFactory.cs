@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IConfigKeyBusiness instances for callers.
+    /// </summary>
+    public interface IConfigKeyBusinessFactory
+    {
+        IConfigKeyBusiness CreateConfigKeyBusiness();
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IItemFilesBusiness instances for callers.
+    /// </summary>
+    public interface IItemFilesBusinessFactory
+    {
+        IItemFilesBusiness CreateItemFilesBusiness();
+    }
+}

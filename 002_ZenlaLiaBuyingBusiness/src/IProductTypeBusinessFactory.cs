@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IProductTypeBusiness instances for callers.
+    /// </summary>
+    public interface IProductTypeBusinessFactory
+    {
+        IProductTypeBusiness CreateProductTypeBusiness();
+    }
+}

@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IQuotationAllBusiness instances for callers.
+    /// </summary>
+    public interface IQuotationAllBusinessFactory
+    {
+        IQuotationAllBusiness CreateQuotationAllBusiness();
+    }
+}

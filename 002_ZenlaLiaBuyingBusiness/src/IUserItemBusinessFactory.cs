@@ -1,0 +1,10 @@
+namespace ZenlaLia.Buying.Business
+{
+    /// <summary>
+    /// Creates IUserItemBusiness instances for callers.
+    /// </summary>
+    public interface IUserItemBusinessFactory
+    {
+        IUserItemBusiness CreateUserItemBusiness();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZenlaLia_Buying.AdapterMode
+{
+    interface IDelivery
+    {
+        bool Send();
+    }
+}

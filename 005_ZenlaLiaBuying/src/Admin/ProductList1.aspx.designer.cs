@@ -1,0 +1,10 @@
+namespace ZenlaLia_Buying.Admin
+{
+    public partial class ProductList1
+    {
+        /// <summary>
+        /// pager 控件。
+        /// </summary>
+        protected global::ZenlaLia.Public.Control.Pagination pager;
+    }
+}

@@ -1,0 +1,10 @@
+using System.Reflection.Emit;
+using ValtaVel.Utility.Emit;
+
+namespace ValtaVel.Utils
+{
+	/// <summary>
+	/// ConfigWatchHandler
+	/// </summary>
+	public delegate void ConfigWatchHandler(object sender, System.IO.FileSystemEventArgs e);
+}
