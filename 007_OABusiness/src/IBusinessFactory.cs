@@ -1,0 +1,9 @@
+namespace OA.Business
+{
+    /// <summary>
+    /// 业务类工厂接口
+    /// </summary>
+    public interface IBusinessFactory
+    {
+    }
+}
