@@ -22,10 +22,15 @@ namespace OA.Model
 		private string _brand = string.Empty;
 		private string _price_Indication = string.Empty;
 		/// <summary>
-		/// Quoted price is the only decimal field; price_Indication beside it is free text and
-		/// cannot be range-filtered as a number.
+		/// Quoted price is the text of the source listing, such as "￥1000至2000"; its numbers go
+		/// to quoted_PriceBegin and quoted_PriceEnd, and price_Indication's to pro_Price.
 		/// </summary>
-		private decimal _quoted_Price = 0m;
+		private string _quoted_Price = string.Empty;
+		private decimal _quoted_PriceBegin = 0m;
+		private decimal _quoted_PriceEnd = 0m;
+		private decimal _pro_Price = 0m;
+		private string _main_param = string.Empty;
+		private string _detail_param = string.Empty;
 		private string _pro_Type = string.Empty;
 		private string _max_PrintSize = string.Empty;
 		private string _print_Speed = string.Empty;
@@ -81,9 +86,14 @@ namespace OA.Model
 			builder.Append(this._proCate);
 			builder.Append(this._brand);
 			builder.Append(this._price_Indication);
+			builder.Append(this._quoted_Price);
 			// A decimal is appended through ToString with the current culture, so the same price
 			// can give a different hash on a machine whose decimal separator is a comma.
-			builder.Append(this._quoted_Price);
+			builder.Append(this._quoted_PriceBegin);
+			builder.Append(this._quoted_PriceEnd);
+			builder.Append(this._pro_Price);
+			builder.Append(this._main_param);
+			builder.Append(this._detail_param);
 			builder.Append(this._pro_Type);
 			builder.Append(this._max_PrintSize);
 			builder.Append(this._print_Speed);
@@ -144,9 +154,10 @@ namespace OA.Model
 			get{return _manuId;}
 		}
 		/// <summary>
-		/// Product also has its own proId besides Id; range filters use this int field, not Id.
+		/// Product also has its own ProId (the source site's id) besides Id; range filters use this
+		/// int field, not Id.
 		/// </summary>
-		public int proId
+		public int ProId
 		{
 			set{ _proId=value;}
 			get{return _proId;}
@@ -178,10 +189,50 @@ namespace OA.Model
 		/// <summary>
 		/// 参考报价
 		/// </summary>
-		public decimal quoted_Price
+		public string quoted_Price
 		{
 			set{ _quoted_Price=value;}
 			get{return _quoted_Price;}
+		}
+		/// <summary>
+		/// 参考报价下限
+		/// </summary>
+		public decimal quoted_PriceBegin
+		{
+			set{ _quoted_PriceBegin=value;}
+			get{return _quoted_PriceBegin;}
+		}
+		/// <summary>
+		/// 参考报价上限
+		/// </summary>
+		public decimal quoted_PriceEnd
+		{
+			set{ _quoted_PriceEnd=value;}
+			get{return _quoted_PriceEnd;}
+		}
+		/// <summary>
+		/// 价格
+		/// </summary>
+		public decimal pro_Price
+		{
+			set{ _pro_Price=value;}
+			get{return _pro_Price;}
+		}
+		/// <summary>
+		/// 主要参数
+		/// </summary>
+		public string main_param
+		{
+			set{ _main_param=value;}
+			get{return _main_param;}
+		}
+		/// <summary>
+		/// 详细参数
+		/// </summary>
+		public string detail_param
+		{
+			set{ _detail_param=value;}
+			get{return _detail_param;}
 		}
 		/// <summary>
 		/// 类型
@@ -610,7 +661,7 @@ namespace OA.Model
 				return "manuIdEnd";
 			}
 		}
-		public static string proId
+		public static string ProId
 		{
 			get
 			{
@@ -704,8 +755,8 @@ namespace OA.Model
 		{
 			get
 			{
-				// quoted_Price has a Begin and End pair, so price filtering is by numeric range,
-				// for example Begin 1000 and End 2000 for prices from 1000 to 2000.
+				// The quoted text's numbers are kept as quoted_PriceBegin and quoted_PriceEnd,
+				// so price filtering is on those, for example quoted_PriceBegin 1000.
 				return "quoted_Price";
 			}
 		}
@@ -1361,8 +1412,8 @@ namespace OA.Model
 		{
 			get
 			{
-				// This is the last key; a new Product property needs both its key and, for text,
-				// its Fuzzy key added here.
+				// A new Product property needs its key here and, for text filtered by parts, a
+				// Fuzzy key too.
 				return "pro_Pic";
 			}
 		}
@@ -1374,6 +1425,36 @@ namespace OA.Model
 			get
 			{
 				return "pro_PicFuzzy";
+			}
+		}
+		/// <summary>
+		/// 主要参数
+		/// </summary>
+		public static string main_param
+		{
+			get
+			{
+				return "main_param";
+			}
+		}
+		/// <summary>
+		/// 详细参数
+		/// </summary>
+		public static string detail_param
+		{
+			get
+			{
+				return "detail_param";
+			}
+		}
+		/// <summary>
+		/// 价格
+		/// </summary>
+		public static string pro_Price
+		{
+			get
+			{
+				return "pro_Price";
 			}
 		}
 	}
