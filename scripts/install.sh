@@ -1,8 +1,11 @@
 #!/usr/bin/env bash
 # Installs what a new machine lacks: Mono (with System.Web and the SQLite provider), the FastCGI
-# host and nginx.
+# host, nginx, the sqlite3 shell (to create the databases) and libgdiplus with a font (images).
 set -euo pipefail
-if ! command -v mono >/dev/null || ! command -v fastcgi-mono-server4 >/dev/null || ! command -v nginx >/dev/null; then
-  apt-get update
-  DEBIAN_FRONTEND=noninteractive apt-get install -y mono-complete mono-fastcgi-server4 nginx-light
+packages="mono-complete mono-fastcgi-server4 nginx-light sqlite3 libgdiplus fonts-dejavu-core"
+if ! dpkg-query -W -f='${Status}\n' $packages 2>/dev/null | grep -qv "install ok installed" \
+   && [ "$(dpkg-query -W -f='${Status}\n' $packages 2>/dev/null | wc -l)" -eq 6 ]; then
+  exit 0
 fi
+apt-get update
+DEBIAN_FRONTEND=noninteractive apt-get install -y $packages

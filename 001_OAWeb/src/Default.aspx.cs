@@ -11,19 +11,15 @@ namespace OAWeb
 {
     public partial class Default : System.Web.UI.Page
     {
-        /// <summary>
-        /// Not assigned here; must be set before Page_Load runs, or the call below throws
-        /// NullReferenceException.
-        /// </summary>
         public IProductCateBusiness ProCateBll
         {
             set;
             get;
-        }
+        } = new ProductCateBusinessFactory().CreateProductCateBusiness();
+        protected IList<ProductCate> li = new List<ProductCate>();
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Result is kept only in a local and dropped when the method returns.
-            IList<ProductCate> li = ProCateBll.GetAllRecord();
+            li = ProCateBll.GetAllRecord();
 
         }
 

@@ -974,7 +974,7 @@ Public.Control
                     ArrayList list = new ArrayList(Regex.Split(TargetUrlFormat, UrlPattern2));
                     if (mc.Count > 0)
                     {
-                        if (mc[0].Index == 0)
+                        if (mc[0].Index == 1)
                         {
                             for (int i = 0; i < mc.Count; i++)
                             {

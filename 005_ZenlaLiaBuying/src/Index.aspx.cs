@@ -8,7 +8,7 @@ namespace ZenlaLia_Buying
 {
     public partial class Index : PageBase
     {
-        private IProductCateBusiness _proCateBll;
+        private IProductCateBusiness _proCateBll = new ProductCateBusinessFactory().CreateProductCateBusiness();
         /// <summary>
         /// 
         /// </summary>

@@ -16,7 +16,7 @@ namespace ZenlaLia_Buying
     {
         private Product product = new Product();
         private Hashtable hashtable = new Hashtable();
-        private IProductBusiness _proBll;
+        private IProductBusiness _proBll = new ProductBusinessFactory().CreateProductBusiness();
         /// <summary>
         /// 
         /// </summary>
@@ -177,7 +177,9 @@ namespace ZenlaLia_Buying
             }
             foreach (var item in products)
             {
-                product = ProBll.GetById(item.ProId);
+                hashtable.Clear();
+                hashtable.Add(Em_Product.ProId, item.ProId);
+                product = ProBll.GetById(hashtable);
                 if (product == null)
                 {
                     ProBll.Insert(item);
@@ -194,6 +196,7 @@ namespace ZenlaLia_Buying
                     hashtable.Add(Em_Product.pro_Price, item.pro_Price);
                     hashtable.Add(Em_Product.main_param, item.main_param);
                     hashtable.Add(Em_Product.ProId, item.ProId);
+                    hashtable.Add(Em_Product.Id, product.Id);
                     ProBll.UpDate(hashtable);
                 }
             }

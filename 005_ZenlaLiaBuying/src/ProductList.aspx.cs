@@ -8,7 +8,7 @@ namespace ZenlaLia_Buying
     public partial class ProductList : System.Web.UI.Page
     {
         protected IList<Product> _products = new List<Product>();
-        private IProductBusiness _proBll;
+        private IProductBusiness _proBll = new ProductBusinessFactory().CreateProductBusiness();
         /// <summary>
         /// 
         /// </summary>

@@ -15,7 +15,7 @@ namespace ZenlaLia_Buying
 {
     public partial class WebForm1 : System.Web.UI.Page
     {
-        private IProductCateBusiness _proCateBll;
+        private IProductCateBusiness _proCateBll = new ProductCateBusinessFactory().CreateProductCateBusiness();
         /// <summary>
         /// 
         /// </summary>
@@ -24,9 +24,10 @@ namespace ZenlaLia_Buying
             get { return _proCateBll; }
             set { _proCateBll = value; }
         }
+        protected IList<ProductCate> infoes = new List<ProductCate>();
         protected void Page_Load(object sender, EventArgs e)
         {
-            IList<ProductCate> infoes = ProCateBll.GetAllRecord();
+            infoes = ProCateBll.GetAllRecord();
         }
         
     }

@@ -12,7 +12,7 @@ namespace ZenlaLia_Buying.Admin
     {
         private Hashtable table = new Hashtable();
         protected IList<Product> _products = new List<Product>();
-        private IProductBusiness _proBll;
+        private IProductBusiness _proBll = new ProductBusinessFactory().CreateProductBusiness();
         /// <summary>
         /// 
         /// </summary>

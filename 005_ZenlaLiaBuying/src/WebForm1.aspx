@@ -1,0 +1,14 @@
+<%@ Page Language="C#" Inherits="ZenlaLia_Buying.WebForm1" %>
+<!DOCTYPE html>
+<html>
+<head><title>Categories</title></head>
+<body>
+<form id="form1" runat="server">
+<ul class="categories">
+<% foreach (OA.Model.ProductCate c in infoes) { %>
+<li data-id="<%= c.Id %>"><%= Server.HtmlEncode(c.Name) %></li>
+<% } %>
+</ul>
+</form>
+</body>
+</html>

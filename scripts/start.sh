@@ -1,0 +1,68 @@
+#!/usr/bin/env bash
+# Starts a web app on 127.0.0.1 under nginx + fastcgi-mono-server4 and prints its URL.
+#   bash scripts/start.sh 005 [port]    ZenlaLia_Buying (default port 8005)
+#   bash scripts/start.sh 001 [port]    OAWeb (default port 8001)
+# It builds the app, lays out its site in run/<app>/site (pages, Web.config, bin/), creates the
+# database from the shipped schema when there is none, and stops both servers when it is stopped.
+set -euo pipefail
+root="$(cd "$(dirname "$0")/.." && pwd)"
+app="${1:-005}"
+port="${2:-80${app}}"
+case "$app" in
+  005) proj="$root/005_ZenlaLiaBuying/ZenlaLia_Buying.csproj" ;;
+  001) proj="$root/001_OAWeb/OAWeb.csproj" ;;
+  *) echo "usage: $0 005|001 [port]" >&2; exit 2 ;;
+esac
+src="$(dirname "$proj")/src"
+run="$root/run/$app-$port"
+site="$run/site"
+export MONO_IOMAP=all
+
+mkdir -p "$site/bin" "$site/App_Data" "$run/tmp"
+dotnet build "$proj" -nologo -v q > "$run/build.log" || { cat "$run/build.log" >&2; exit 1; }
+(cd "$src" && find . \( -name '*.aspx' -o -name '*.ashx' -o -name '*.asax' -o -name 'Web.config' \) -exec cp --parents {} "$site" \;)
+cp "$(dirname "$proj")/bin/Debug/"*.dll "$site/bin/"
+schemas=("$root"/*/Maps/schema.sql)
+if [ ! -f "$site/App_Data/ZenlaLia.db" ] && [ -f "${schemas[0]}" ]; then
+  cat "${schemas[@]}" | sqlite3 "$site/App_Data/ZenlaLia.db"
+fi
+
+fcgi=$((port + 1000))
+cat > "$run/nginx.conf" <<CONF
+daemon off;
+worker_processes 1;
+pid $run/nginx.pid;
+error_log $run/nginx-error.log;
+events { worker_connections 64; }
+http {
+  access_log off;
+  client_body_temp_path $run/tmp/body;
+  fastcgi_temp_path $run/tmp/fastcgi;
+  proxy_temp_path $run/tmp/proxy;
+  uwsgi_temp_path $run/tmp/uwsgi;
+  scgi_temp_path $run/tmp/scgi;
+  server {
+    listen 127.0.0.1:$port;
+    root $site;
+    index Index.aspx Default.aspx;
+    location / {
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+      fastcgi_index Index.aspx;
+      fastcgi_pass 127.0.0.1:$fcgi;
+    }
+  }
+}
+CONF
+
+pids=()
+stop() { kill "${pids[@]}" 2>/dev/null || true; wait 2>/dev/null || true; }
+trap stop EXIT
+trap 'exit 0' INT TERM
+fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi > "$run/fastcgi.log" 2>&1 &
+pids+=($!)
+nginx -c "$run/nginx.conf" &
+pids+=($!)
+echo "http://127.0.0.1:$port/"
+wait -n
