@@ -80,10 +80,7 @@ namespace ValtaVel.Utility.Queue
         {
             try
             {
-                using (Message msg = _queue.Receive(_timeout, TransactionType))
-                {
-                    return msg;
-                }
+                return _queue.Receive(_timeout, TransactionType);
             }
             catch (MessageQueueException mqex)
             {
