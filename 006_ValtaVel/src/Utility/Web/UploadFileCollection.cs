@@ -337,8 +337,8 @@ namespace ValtaVel.Utility.Web
         /// </summary>
         public void SaveAsFile()
         {
-            // On the first save only, _uploadPath is replaced by the dated relative folder; see
-            // CreateUploadFolder.
+            // On the first save after a path is given, _uploadPath is replaced by the dated
+            // relative folder; see CreateUploadFolder.
             CreateUploadFolder(_uploadPath);
             for (int i = 0; i < Count; i++)
             {
@@ -387,6 +387,7 @@ namespace ValtaVel.Utility.Web
         public void SaveAsFile(string path)
         {
             _uploadPath = path;
+            _isCreatePath = false;
             SaveAsFile();
         }
 
@@ -489,6 +490,7 @@ namespace ValtaVel.Utility.Web
         public void SaveAsImage(string path)
         {
             _uploadPath = path;
+            _isCreatePath = false;
             SaveAsImage();
         }
 
@@ -538,7 +540,7 @@ namespace ValtaVel.Utility.Web
                 case SaveName.Hex:
                     return Guid.NewGuid().ToString().GetHashCode().ToString("x");
                 case SaveName.Date:
-                    return DateTime.Now.ToString();
+                    return DateTime.Now.ToString("yyyyMMddHHmmssfffffff");
                 case SaveName.Custom:
                     return _customName;
                 default:
@@ -648,14 +650,17 @@ namespace ValtaVel.Utility.Web
                             ImageSize = ImageSize.FromPercent(0.42f)
                         };
                         // The flag records that the mark was built here, so it is disposed right
-                        // after this file.
+                        // after this file and built again for the next.
                         notDefault = true;
                     }
                     // When both marks are on, the image mark is applied to the text-marked output
                     // rather than to the raw upload.
                     images.AddWaterMark(memstream ?? stream, imageStream, _imagemark);
                     if (notDefault)
+                    {
                         _imagemark.Dispose();
+                        _imagemark = null;
+                    }
                 }
                 else
                 {
@@ -703,8 +708,8 @@ namespace ValtaVel.Utility.Web
         /// <param name="path"></param>
         private void CreateUploadFolder(string path)
         {
-            // This runs once per instance. Later calls keep the first folder even when a different
-            // path is passed.
+            // This runs once for each path given to SaveAsFile/SaveAsImage(path); the no-path
+            // overloads keep the folder already made.
             if (!_isCreatePath)
             {
                 DateTime dt = DateTime.Today;
