@@ -35,14 +35,16 @@ namespace ZenlaLia.Tests
         public void Scheduler_FiresOnInterval_StopsAfterScheduleStop()
         {
             int fired = 0;
+            var first = new ManualResetEventSlim();
             using (var scheduler = new Scheduler())
             {
-                scheduler.SchedulerFired += (s, e) => Interlocked.Increment(ref fired);
+                scheduler.SchedulerFired += (s, e) => { Interlocked.Increment(ref fired); first.Set(); };
                 scheduler.Schedule(1);
-                Thread.Sleep(1300);
+                Assert.True(first.Wait(5000));
+                // Past the half-second pause after a firing (a stop within it is undone), before
+                // the next firing a second later.
+                Thread.Sleep(900);
                 Assert.Equal(1, fired);
-                // Past the half-second pause after a firing, so the stop is not undone by it.
-                Thread.Sleep(400);
                 scheduler.ScheduleStop();
                 Thread.Sleep(1500);
                 Assert.Equal(1, fired);
