@@ -1,4 +1,5 @@
--- Tables of OA.Model's Product, ProductCate and ProductPic (SQLite).
+-- Tables of OA.Model's Product, ProductCate and ProductPic (SQLite); running it empties them.
+DROP TABLE IF EXISTS Product;
 CREATE TABLE Product (
   Id INTEGER PRIMARY KEY AUTOINCREMENT,
   ProName TEXT,
@@ -48,6 +49,7 @@ CREATE TABLE Product (
   quoted_PriceEnd NUMERIC
 );
 
+DROP TABLE IF EXISTS ProductCate;
 CREATE TABLE ProductCate (
   Id INTEGER PRIMARY KEY AUTOINCREMENT,
   proId INTEGER,
@@ -57,6 +59,7 @@ CREATE TABLE ProductCate (
   Name TEXT
 );
 
+DROP TABLE IF EXISTS ProductPic;
 CREATE TABLE ProductPic (
   Id INTEGER PRIMARY KEY AUTOINCREMENT,
   proId INTEGER,

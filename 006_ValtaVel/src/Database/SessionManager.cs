@@ -1,9 +1,10 @@
-using System;
+using System.Configuration;
 
 namespace ValtaVel.Database
 {
     /// <summary>
-    /// Makes the sessions of the configured connections.
+    /// Makes the sessions of the configured connections: the connectionStrings entries
+    /// "DefaultMaster" and "DefaultSlave" (name, providerName, connectionString).
     /// </summary>
     public class SessionManager
     {
@@ -14,9 +15,13 @@ namespace ValtaVel.Database
             get { return _instance; }
         }
 
+        /// <summary>
+        /// Null when the type's connection is not configured.
+        /// </summary>
         public IDataSession CreateSession(SessionTypes type)
         {
-            throw new NotImplementedException();
+            ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings[type == SessionTypes.DefaultMaster ? "DefaultMaster" : "DefaultSlave"];
+            return settings == null ? null : new DataSession(settings);
         }
     }
 }
