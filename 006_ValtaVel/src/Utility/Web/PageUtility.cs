@@ -465,7 +465,7 @@ namespace ValtaVel.Utility.Web
                         try
                         {
                             PermissionsClient client = new PermissionsClient();
-                            ParamInfo[] paramInfos = client.GetParamInfo(null, null);
+                            ParamInfo[] paramInfos = client.GetParamInfo(string.Empty, string.Empty);
                             // A duplicate ParamId makes ToDictionary throw, which lands in the
                             // catch below.
                             dict = paramInfos.ToDictionary(info => info.ParamId, info => info.ParamValue);
