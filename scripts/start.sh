@@ -22,7 +22,7 @@ mkdir -p "$site/bin" "$site/App_Data" "$run/tmp"
 dotnet build "$proj" -nologo -v q > "$run/build.log" || { cat "$run/build.log" >&2; exit 1; }
 (cd "$src" && find . \( -name '*.aspx' -o -name '*.ashx' -o -name '*.asax' -o -name 'Web.config' \) -exec cp --parents {} "$site" \;)
 cp -r "$(dirname "$proj")/bin/Debug/." "$site/bin/"
-schemas=("$root"/*/Maps/schema.sql)
+schemas=("$root"/*/Maps/*schema.sql)
 if [ ! -f "$site/App_Data/ZenlaLia.db" ] && [ -f "${schemas[0]}" ]; then
   cat "${schemas[@]}" | sqlite3 "$site/App_Data/ZenlaLia.db"
 fi

@@ -61,6 +61,21 @@ namespace ZenlaLia.Tests
                 return reader.ReadToEnd();
         }
 
+        /// <summary>Runs SQL on the site's database with the sqlite3 shell; its output.</summary>
+        public string Sql(string sql)
+        {
+            var info = new ProcessStartInfo("sqlite3", "\"" + Path.Combine(SitePath, "App_Data", "ZenlaLia.db") + "\" \"" + sql + "\"")
+            {
+                UseShellExecute = false, RedirectStandardOutput = true
+            };
+            using (var p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output.Trim();
+            }
+        }
+
         public void Dispose()
         {
             Process.Start("kill", "-TERM " + _process.Id).WaitForExit();
@@ -73,6 +88,11 @@ namespace ZenlaLia.Tests
             while (!File.Exists(Path.Combine(dir, "ZenlaLia.slnx"))) dir = Path.GetDirectoryName(dir);
             return dir;
         }
+    }
+
+    public class OAWebFixture : SiteFixture
+    {
+        public OAWebFixture() : base("001", 18001) { }
     }
 
     [CollectionDefinition("Site")]
