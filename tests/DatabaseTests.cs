@@ -53,6 +53,11 @@ namespace ZenlaLia.Tests
             long id = Convert.ToInt64(_products.Insert(new Product { ProName = "Laser", manuId = 1, brand = "HP" }));
             Product product = _products.GetById(id);
             Assert.Equal(new object[] { id, "Laser", "HP" }, new object[] { product.Id, product.ProName, product.brand });
+            // With a ProId the row is kept under that Id, and a Hashtable with ProId updates it.
+            _products.Insert(new Product { ProId = 9001, quoted_Price = "2013-05", pro_Price = 12.5m });
+            Assert.Equal(1, _products.UpDate(Keys("ProId", 9001, "quoted_Price", "2014-06")));
+            product = _products.GetById(9001L);
+            Assert.Equal(new object[] { "2014-06", 12.5m }, new object[] { product.quoted_Price, product.pro_Price });
 
             var cates = new ProductCateBusinessFactory().CreateProductCateBusiness();
             long cateId = Convert.ToInt64(cates.Insert(new ProductCate { Name = "Printers", ParentId = 3 }));
@@ -72,6 +77,7 @@ namespace ZenlaLia.Tests
         [InlineData(false, "manuId", 7, "TopNum", 4, 4)]
         [InlineData(false, "subcateId", 2, "ProName", "P03", 0)]
         [InlineData(true, "subcateId", 2, "ProName", "P03", 2)]
+        [InlineData(true, "subcateIdBegin", 3, "subcateIdEnd", 6, 4)]
         public void GetRecords_FiltersByTheEmKeys(bool or, string key1, object value1, string key2, object value2, int count)
         {
             Hashtable keys = Keys(key1, value1, key2, value2);

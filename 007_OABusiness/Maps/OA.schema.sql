@@ -5,7 +5,7 @@ CREATE TABLE Product (
   ProName TEXT,
   subcateId INTEGER,
   manuId INTEGER,
-  proId INTEGER,
+  ProId INTEGER,
   proCate TEXT,
   brand TEXT,
   price_Indication TEXT,

@@ -157,35 +157,37 @@ namespace ValtaVel.Database
                     string key = e.Key.ToString();
                     if (named.Contains(key) || Array.Exists(ControlKeys, k => k.Equals(key, StringComparison.OrdinalIgnoreCase)))
                         continue;
-                    string column = Find(columns, key), op = " = ", end = null;
-                    object value = e.Value, endValue;
+                    string column = Find(columns, key), op = " = ", prefix = null;
+                    object value = e.Value, end = null, begin;
                     if (column == null && !set)
                     {
                         if (key.EndsWith("Fuzzy"))
                         {
-                            column = Find(columns, key.Substring(0, key.Length - 5));
+                            prefix = key.Substring(0, key.Length - 5);
                             op = " LIKE ";
                             value = "%" + value + "%";
                         }
                         else if (key.EndsWith("Begin"))
                         {
-                            column = Find(columns, key.Substring(0, key.Length - 5));
+                            prefix = key.Substring(0, key.Length - 5);
                             op = " >= ";
                             // Without its End key, Begin also ends the range.
-                            if (!Lookup(keys, key.Substring(0, key.Length - 5) + "End", out endValue))
-                                end = AddParameter(command, null, value);
+                            if (!Lookup(keys, prefix + "End", out end))
+                                end = value;
                         }
                         else if (key.EndsWith("End"))
                         {
-                            column = Find(columns, key.Substring(0, key.Length - 3));
+                            prefix = key.Substring(0, key.Length - 3);
                             op = " <= ";
+                            if (Lookup(keys, prefix + "Begin", out begin))
+                                continue;   // taken with its Begin
                         }
+                        column = prefix == null ? null : Find(columns, prefix);
                     }
                     if (column == null)
                         throw new ArgumentException("Unknown key " + key + " for table " + statement.Table);
-                    clauses.Add(column + op + AddParameter(command, null, value));
-                    if (end != null)
-                        clauses.Add(column + " <= " + end);
+                    string clause = column + op + AddParameter(command, null, value);
+                    clauses.Add(end == null ? clause : "(" + clause + " AND " + column + " <= " + AddParameter(command, null, end) + ")");
                 }
             }
             string joined = string.Join(set ? ", " : statement.Or ? " OR " : " AND ", clauses.ToArray());

@@ -23,8 +23,9 @@ namespace ValtaVel.Database
     /// - @Name: a parameter bound by name, case-insensitively, from a Hashtable/IDictionary key or an
     ///   entity property; a bare value (number, string, date) binds to every @Name; missing is NULL.
     /// - {filter}: filters from the keys of an IDictionary parameter, joined with AND (join="or": OR),
-    ///   "1=1" when there are none. A key naming a column of the table: col = value; {col}Fuzzy:
-    ///   col LIKE %value%; {col}Begin/{col}End: col &gt;= / col &lt;= (Begin alone also sets End).
+    ///   "1=1" when there are none. A key naming a column of the table (this comes first): col = value;
+    ///   {col}Fuzzy: col LIKE %value%; {col}Begin/{col}End: one range, col &gt;= Begin AND col &lt;= End
+    ///   (Begin alone also ends it; End alone: col &lt;= End).
     ///   Keys used as @Name in the text and CurrPage, PageSize, SortId, SortType, TopNum are skipped;
     ///   any other key is refused.
     /// - {order}: "ORDER BY SortId SortType" when the parameter has SortId (a column of the table;
