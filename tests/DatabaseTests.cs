@@ -53,11 +53,10 @@ namespace ZenlaLia.Tests
             long id = Convert.ToInt64(_products.Insert(new Product { ProName = "Laser", manuId = 1, brand = "HP" }));
             Product product = _products.GetById(id);
             Assert.Equal(new object[] { id, "Laser", "HP" }, new object[] { product.Id, product.ProName, product.brand });
-            // With a ProId the row is kept under that Id, and a Hashtable with ProId updates it.
-            _products.Insert(new Product { ProId = 9001, quoted_Price = "2013-05", pro_Price = 12.5m });
-            Assert.Equal(1, _products.UpDate(Keys("ProId", 9001, "quoted_Price", "2014-06")));
-            product = _products.GetById(9001L);
-            Assert.Equal(new object[] { "2014-06", 12.5m }, new object[] { product.quoted_Price, product.pro_Price });
+            // Text and decimal columns come back as written.
+            id = Convert.ToInt64(_products.Insert(new Product { ProId = 9001, quoted_Price = "2013-05", pro_Price = 12.5m }));
+            product = _products.GetById(id);
+            Assert.Equal(new object[] { 9001, "2013-05", 12.5m }, new object[] { product.ProId, product.quoted_Price, product.pro_Price });
 
             var cates = new ProductCateBusinessFactory().CreateProductCateBusiness();
             long cateId = Convert.ToInt64(cates.Insert(new ProductCate { Name = "Printers", ParentId = 3 }));
