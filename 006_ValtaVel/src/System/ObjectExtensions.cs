@@ -136,7 +136,7 @@ namespace System
         public static byte ToTinyInt(this object objValue, byte defValue)
         {
             byte ret;
-            return byte.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return byte.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace System
         public static short ToSmallInt(this object objValue, short defValue)
         {
             short ret;
-            return short.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return short.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         /// <summary>
         /// 数据转换
@@ -167,7 +167,7 @@ namespace System
         public static int ToInt(this object objValue, int defValue)
         {
             int ret;
-            return int.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return int.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         /// <summary>
         /// 数据转换
@@ -182,7 +182,7 @@ namespace System
         public static long ToLong(this object objValue, long defValue)
         {
             long ret;
-            return long.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return long.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         /// <summary>
         /// 数据转换
@@ -197,7 +197,7 @@ namespace System
         public static float ToFloat(this object objValue, float defValue)
         {
             float ret;
-            return float.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return float.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         /// <summary>
         /// 数据转换
@@ -212,7 +212,7 @@ namespace System
         public static decimal ToDecimal(this object objValue, decimal defValue)
         {
             decimal ret;
-            return decimal.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return decimal.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         /// <summary>
         /// 数据转换
@@ -227,7 +227,7 @@ namespace System
         public static double ToDouble(this object objValue, double defValue)
         {
             double ret;
-            return double.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return double.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         /// <summary>
         /// 数据转换
@@ -242,7 +242,7 @@ namespace System
         public static bool ToBool(this object objValue, bool defValue)
         {
             bool ret;
-            return bool.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return bool.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         /// <summary>
         /// 数据转换
@@ -257,7 +257,7 @@ namespace System
         public static DateTime ToDateTime(this object objValue, DateTime defValue)
         {
             DateTime ret;
-            return DateTime.TryParse(objValue.ToString(), out ret) ? ret : defValue;
+            return DateTime.TryParse(objValue?.ToString(), out ret) ? ret : defValue;
         }
         #endregion
 
@@ -656,7 +656,7 @@ namespace System
         public static long ToUnixTimestamp(this DateTime date)
         {
             var ts = new System.DateTime(1970, 1, 1, 0, 0, 0);
-            var tp = date - ts;
+            var tp = date.ToUniversalTime() - ts;
             double tpd = tp.TotalSeconds;
             return (long)tpd;
         }

@@ -518,9 +518,8 @@ namespace ValtaVel.Utils
                 return String.Empty;
             }
 
-            // A start greater than length always gives an empty result, even when the string is
-            // long enough.
-            if (start > length)
+            // A start at or past the string's width gives an empty result.
+            if (start >= GetBytes(str.Trim()))
             {
                 return String.Empty;
             }
@@ -552,7 +551,7 @@ namespace ValtaVel.Utils
                 }
 
                 //如果截取后为最后一位  
-                if (q == GetBytes(temp))
+                if (q == GetBytes(temp) && q <= length + start)
                 {
                     // The running byte count has reached the whole string's width, so the
                     // character just read is included and the rest of the string is kept.
@@ -637,6 +636,7 @@ namespace ValtaVel.Utils
                             strIp.Substring(0, 7) != "172.16." &&
                             strIp.Substring(0, 7) != "192.168")
                             return strIp;
+                    result = null;
                 }
                 else if (IsIP(result))
                     return result;

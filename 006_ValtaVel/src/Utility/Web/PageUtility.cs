@@ -391,6 +391,7 @@ namespace ValtaVel.Utility.Web
                             return IPstr;//找到不是内网的地址   
                         }
                     }
+                    _UserIP = null;
                 }
                 else if (Utils.Function.IsIP(_UserIP)) //代理即是IP格式   
                 {
