@@ -44,7 +44,7 @@ namespace ZenlaLia.Tests
         {
             Post(3, Listing(1200, 9101, 9102));
             Post(3, Listing(1500, 9101, 9102));
-            Assert.Equal("2|1500|1000|2000", _site.Sql("SELECT COUNT(*), MAX(pro_Price), MIN(quoted_PriceBegin), MAX(quoted_PriceEnd) FROM Product WHERE ProId IN (9101, 9102)"));
+            Assert.Equal("2|1500|1500", _site.Sql("SELECT COUNT(*), MIN(pro_Price), MAX(price_Indication) FROM Product WHERE ProId IN (9101, 9102)"));
             string page = _site.Get("ProductList.aspx");
             Assert.Contains("Printer 9101", page);
             Assert.Contains("Printer 9102", page);

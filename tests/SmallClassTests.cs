@@ -17,11 +17,14 @@ namespace ZenlaLia.Tests
             var c = new Class1();
             Assert.Equal("Hello, World!", c.SayHello());
 
-            var page = new StringWriter();
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(page));
-            try { c.Init(); HttpContext.Current.Response.Flush(); }
-            finally { HttpContext.Current = null; }
-            Assert.Equal("Init...", page.ToString());
+            // A web context switches the domain's configuration to System.Web's, so it runs in a domain of its own.
+            var domain = AppDomain.CreateDomain("init", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(Init);
+                Assert.Equal("Init...", domain.GetData("page"));
+            }
+            finally { AppDomain.Unload(domain); }
 
             var console = Console.Out;
             var output = new StringWriter();
@@ -29,6 +32,15 @@ namespace ZenlaLia.Tests
             try { new ZenlaLia_Buying.UserInfo().Print(); }
             finally { Console.SetOut(console); }
             Assert.Equal("111111111", output.ToString().Trim());
+        }
+
+        private static void Init()
+        {
+            var page = new StringWriter();
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(page));
+            new Class1().Init();
+            HttpContext.Current.Response.Flush();
+            AppDomain.CurrentDomain.SetData("page", page.ToString());
         }
 
         [Fact]
