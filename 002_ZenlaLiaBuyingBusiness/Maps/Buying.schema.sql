@@ -1,18 +1,35 @@
--- ZenlaLia.Buying tables (SQLite). Columns follow the 003 models and their *Hash classes.
+-- ZenlaLia.Buying tables (SQLite); columns from the 003 models and their *Hash classes. Running it empties them.
+DROP TABLE IF EXISTS Buying_Area;
 CREATE TABLE Buying_Area (Id INT PRIMARY KEY NOT NULL, Code VARCHAR(20), Text NVARCHAR(50), ParentCode VARCHAR(20));
+DROP TABLE IF EXISTS Buying_ConfigKey;
 CREATE TABLE Buying_ConfigKey (Id INT PRIMARY KEY NOT NULL, Par_Id INT, Name NVARCHAR(50), Value NVARCHAR(200), Type INT, IsDelete INT, OrderNum INT);
+DROP TABLE IF EXISTS Buying_ProductType;
 CREATE TABLE Buying_ProductType (Id INT PRIMARY KEY NOT NULL, ParentID INT, Name NVARCHAR(50), ModuleName NVARCHAR(50), FullId VARCHAR(200), InfoCount INT, TradeId VARCHAR(36), OrderID INT, FlagName NVARCHAR(50));
+DROP TABLE IF EXISTS Buying_SysItemConfig;
 CREATE TABLE Buying_SysItemConfig (Id VARCHAR(36) PRIMARY KEY NOT NULL, Name NVARCHAR(50), Description NTEXT, Qualify INT, QualifyDesc NTEXT, Sample INT, SampleDesc NTEXT, Consult INT, ConsultDesc NTEXT, ShowResult INT, ResultDesc NTEXT, AuditWay INT);
+DROP TABLE IF EXISTS Buying_BuyingItem;
 CREATE TABLE Buying_BuyingItem (Id VARCHAR(36) PRIMARY KEY NOT NULL, Code VARCHAR(20), Name NVARCHAR(100), KeyName NVARCHAR(100), CustomKeyName NVARCHAR(100), Type VARCHAR(20), Period INT, ShowTime DATETIME, KeyWord NVARCHAR(200), Area NVARCHAR(50), Description NTEXT, CurrentProcess INT, State INT, U_Id VARCHAR(36), AddTime DATETIME, PublishTime DATETIME, UpdateTime DATETIME, AuditTime DATETIME);
+DROP TABLE IF EXISTS Buying_BuyingItemMore;
 CREATE TABLE Buying_BuyingItemMore (Id VARCHAR(36) PRIMARY KEY NOT NULL, InputType INT, NeedQualify INT, NeedSecurity INT, Security DECIMAL, NeedSample INT, ShowPrice INT, ShowResult INT);
+DROP TABLE IF EXISTS Buying_BuyingItemCount;
 CREATE TABLE Buying_BuyingItemCount (Id VARCHAR(36) PRIMARY KEY NOT NULL, BrowseNum INT, JoinNum INT, QualifyNum INT, SampleNum INT, SecurityNum INT, PriceNum INT, AgreeNum INT);
+DROP TABLE IF EXISTS Buying_ItemBill;
 CREATE TABLE Buying_ItemBill (Id VARCHAR(36) PRIMARY KEY NOT NULL, BI_Id VARCHAR(36), PId VARCHAR(36), Name NVARCHAR(100), Equipment NVARCHAR(100), Spec NVARCHAR(100), Model NVARCHAR(200), Meter NVARCHAR(20), Amount DOUBLE, Brand NVARCHAR(200), Period NVARCHAR(50), ReceiveDept NVARCHAR(50), Address NVARCHAR(200), Remark NTEXT, AddTime DATETIME);
+DROP TABLE IF EXISTS Buying_ItemFiles;
 CREATE TABLE Buying_ItemFiles (Id VARCHAR(36) PRIMARY KEY NOT NULL, Type INT, Owner VARCHAR(36), FileName NVARCHAR(200), Extension VARCHAR(20), Path NVARCHAR(500), ContentLength INT, U_Id VARCHAR(36), UpTime DATETIME, UpIp VARCHAR(50));
+DROP TABLE IF EXISTS Buying_UserItem;
 CREATE TABLE Buying_UserItem (Id VARCHAR(36) PRIMARY KEY NOT NULL, U_Id VARCHAR(36), BI_Id VARCHAR(36), AllowQuote INT, QualifyState INT, SampleState INT, SecurityState INT, QuoteItem INT, AllowChat INT, WinItem INT, JoinTime DATETIME);
+DROP TABLE IF EXISTS Buying_QuotationAll;
 CREATE TABLE Buying_QuotationAll (Id VARCHAR(36) PRIMARY KEY NOT NULL, UI_Id VARCHAR(36), BI_Id VARCHAR(36), U_Id VARCHAR(36), Company NVARCHAR(100), Telephone VARCHAR(50), QuoteWay INT, BillSum DECIMAL, Carriage DECIMAL, OtherMoney DECIMAL, AllMoney DECIMAL, QuoteTime DATETIME, Remark NTEXT, QuoteNum INT, ShowPrice INT);
+DROP TABLE IF EXISTS Buying_BillQuotation;
 CREATE TABLE Buying_BillQuotation (Id VARCHAR(36) PRIMARY KEY NOT NULL, BI_Id VARCHAR(36), IB_Id VARCHAR(36), U_Id VARCHAR(36), Price DECIMAL, Amount DOUBLE, Remark NTEXT, Brand NVARCHAR(200), Period NVARCHAR(50), QuoTime DATETIME, State INT, NoState INT, QA_Id VARCHAR(36));
+DROP TABLE IF EXISTS Buying_ChatRecords;
 CREATE TABLE Buying_ChatRecords (Id INTEGER PRIMARY KEY AUTOINCREMENT, Sender VARCHAR(36), Receiver VARCHAR(36), Message NTEXT, SendTime DATETIME, Ip VARCHAR(50), BI_Id VARCHAR(36), Readed INT);
+DROP TABLE IF EXISTS Buying_BuyingRequest;
 CREATE TABLE Buying_BuyingRequest (Id VARCHAR(36) PRIMARY KEY NOT NULL, Title NVARCHAR(100), Type INT, U_Id VARCHAR(36), State INT, IsRecommend INT, AddTime DATETIME);
+DROP TABLE IF EXISTS Buying_BuyingPicture;
 CREATE TABLE Buying_BuyingPicture (Id INTEGER PRIMARY KEY AUTOINCREMENT, BrId VARCHAR(36), Path NVARCHAR(500));
+DROP TABLE IF EXISTS Buying_BuyingFavorite;
 CREATE TABLE Buying_BuyingFavorite (Id VARCHAR(36) PRIMARY KEY NOT NULL, U_Id VARCHAR(36), BrId VARCHAR(36));
+DROP TABLE IF EXISTS Buying_BuyingCount;
 CREATE TABLE Buying_BuyingCount (Id VARCHAR(36) PRIMARY KEY NOT NULL, Click INT);
