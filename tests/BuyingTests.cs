@@ -182,6 +182,9 @@ namespace ZenlaLia.Tests
             areas.Insert(area);
             Same(area, areas.GetByCode("110100"));
             Assert.Null(areas.GetByCode("120100"));
+            areas.Insert(new Area { Id = 120100, Code = "120100", Text = "天津市", ParentCode = "120000" });
+            // An entity filters by the columns it holds.
+            Assert.Equal(new[] { "110100" }, areas.GetAllAreaBy(new Area { ParentCode = "110000" }).Select(x => x.Code));
         }
 
         [Fact]

@@ -5,6 +5,9 @@ using System.Net;
 using System.Threading;
 using Xunit;
 
+// The tests share one process configuration and databases; they run one class at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ZenlaLia.Tests
 {
     /// <summary>
@@ -31,10 +34,11 @@ namespace ZenlaLia.Tests
             });
             Url = _process.StandardOutput.ReadLine();
             if (Url == null) throw new InvalidOperationException("the site did not start");
+            // nginx answers 502 until the FastCGI server listens.
             for (int i = 0; i < 120; i++)
             {
                 try { Get(""); return; }
-                catch (WebException ex) when (ex.Response != null) { return; }
+                catch (WebException ex) when (ex.Response != null && ((HttpWebResponse)ex.Response).StatusCode != HttpStatusCode.BadGateway) { return; }
                 catch (WebException) { Thread.Sleep(1000); }
             }
         }

@@ -150,6 +150,8 @@ namespace ValtaVel.Database
             bool set = sql.Contains("{set}");
             var clauses = new List<string>();
             IDictionary keys = entity as IDictionary;
+            if (keys == null && entity != null && sql.Contains("{filter}") && !IsSimple(entity.GetType()))
+                keys = FilledColumns(entity, columns);
             if (keys != null)
             {
                 foreach (DictionaryEntry e in keys)
@@ -194,6 +196,25 @@ namespace ValtaVel.Database
             return sql.Replace("{set}", joined)
                 .Replace("{filter}", clauses.Count == 0 ? "1=1" : "(" + joined + ")")
                 .Replace("{order}", Order(keys, columns));
+        }
+
+        /// <summary>
+        /// An entity filters by its properties that name a column and hold other than their type's
+        /// default (or an empty string).
+        /// </summary>
+        private static Hashtable FilledColumns(object entity, List<string> columns)
+        {
+            var keys = new Hashtable();
+            foreach (PropertyInfo property in entity.GetType().GetProperties())
+            {
+                if (property.GetIndexParameters().Length > 0 || !IsSimple(property.PropertyType) || Find(columns, property.Name) == null)
+                    continue;
+                object value = property.GetValue(entity, null);
+                object empty = property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null;
+                if (value != null && !value.Equals(empty) && !"".Equals(value))
+                    keys[property.Name] = value;
+            }
+            return keys;
         }
 
         /// <summary>
