@@ -22,6 +22,12 @@ mkdir -p "$site/bin" "$site/App_Data" "$run/tmp"
 dotnet build "$proj" -nologo -v q > "$run/build.log" || { cat "$run/build.log" >&2; exit 1; }
 (cd "$src" && find . \( -name '*.aspx' -o -name '*.ashx' -o -name '*.asax' -o -name 'Web.config' \) -exec cp --parents {} "$site" \;)
 cp -r "$(dirname "$proj")/bin/Debug/." "$site/bin/"
+if [ "$app" = 005 ]; then
+  # Stand-ins (stubs/): the sign-in page, and the permission service on 127.0.0.1:$((port + 2000)).
+  dotnet build "$root/stubs/PermissionService/PermissionService.csproj" -nologo -v q >> "$run/build.log" || { cat "$run/build.log" >&2; exit 1; }
+  mkdir -p "$site/SignIn" && cp "$root/stubs/SignIn/Login.aspx" "$site/SignIn/"
+  sed -i "s#\(key=\"PermissionService\" value=\"\)[^\"]*#\1http://127.0.0.1:$((port + 2000))#" "$site/Web.config"
+fi
 schemas=("$root"/*/Maps/*schema.sql)
 if [ ! -f "$site/App_Data/ZenlaLia.db" ] && [ -f "${schemas[0]}" ]; then
   cat "${schemas[@]}" | sqlite3 "$site/App_Data/ZenlaLia.db"
@@ -64,5 +70,9 @@ fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi > "$run
 pids+=($!)
 nginx -c "$run/nginx.conf" &
 pids+=($!)
+if [ "$app" = 005 ]; then
+  mono "$root/stubs/PermissionService/bin/Debug/PermissionService.exe" $((port + 2000)) > "$run/permission.log" 2>&1 &
+  pids+=($!)
+fi
 echo "http://127.0.0.1:$port/"
 wait -n
