@@ -49,6 +49,7 @@ namespace ValtaVel.Utility.Web
                 {
                     groups[i] = new GroupInfo { GroupId = g[2 * i], Expires = DateTime.FromFileTime(long.Parse(g[2 * i + 1])) };
                 }
+                // The payload holds no GroupId: the user's group is the first one.
                 var user = new UserInfo
                 {
                     Id = u[0], UserId = u[1], CityId = u[2], CityName = u[3], Lastip = u[4], LastTime = u[5],
