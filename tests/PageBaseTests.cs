@@ -48,6 +48,12 @@ protected override void OnLoad(EventArgs e)
             }
         }
 
+        /// <summary>Cookies of this test's own current login (see OwnLogin).</summary>
+        public static CookieContainer CurrentLogin(SiteFixture site)
+        {
+            return new PageBaseTests(site).Login("PageBaseTests/Login.aspx");
+        }
+
         private CookieContainer Login(string page)
         {
             var cookies = new CookieContainer();

@@ -1,8 +1,8 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -27,7 +27,7 @@ namespace ZenlaLia.Tests
 
         private void Post(int subcateId, string listing)
         {
-            _site.Send("Post.aspx", "subcateId=" + subcateId + "&manuId=2&prolist=" + HttpUtility.UrlEncode(HttpUtility.HtmlEncode(listing)));
+            _site.Send("Post.aspx", "subcateId=" + subcateId + "&manuId=2&prolist=" + Uri.EscapeDataString(System.Net.WebUtility.HtmlEncode(listing)));
         }
 
         [Fact]
@@ -58,6 +58,42 @@ namespace ZenlaLia.Tests
             Assert.Equal(8, products.Count);
             Assert.All(products, p => Assert.Equal(6, (int)p["subcateId"]));
             Assert.All(products, p => Assert.Equal("", (string)p["main_param"]));
+        }
+
+        [Fact]
+        public void AdminProductLists_ShowPageTwo_FifteenNewestFirst_WithPagerLinks()
+        {
+            Post(7, Listing(100, Enumerable.Range(9301, 31).ToArray()));
+            string expected = _site.Sql("SELECT group_concat(Id) FROM (SELECT Id FROM Product ORDER BY Id DESC LIMIT 15 OFFSET 15)");
+            foreach (string list in new[] { "Admin/ProductList.aspx", "Admin/ProductList1.aspx" })
+            {
+                string page = _site.Get(list + "?page=2", PageBaseTests.CurrentLogin(_site));
+                Assert.Equal(expected, string.Join(",", Regex.Matches(page, "<li data-id=\"(\\d+)\"").Cast<Match>().Select(m => m.Groups[1].Value)));
+                Assert.Contains("href=\"/" + list + "?page=3\"", page);
+                Assert.Contains("href=\"/" + list + "?page=1\"", page);
+            }
+        }
+
+        [Fact]
+        public void SyncCache_RemovesTheItemFromThePeerSite()
+        {
+            // A page of this test's own that caches a value in the site and shows it.
+            Directory.CreateDirectory(Path.Combine(_site.SitePath, "SiteTests"));
+            File.WriteAllText(Path.Combine(_site.SitePath, "SiteTests", "Cache.aspx"), @"<%@ Page Language=""C#"" Inherits=""ValtaVel.Utility.Web.PageBase"" %>
+<script runat=""server"">
+protected override void OnLoad(EventArgs e)
+{
+    if (QueryParam(""set"").Length > 0) AddCacheObject(""synced"", QueryParam(""set""));
+    Response.Write(""cached="" + GetCacheObject(""synced"") + "";"");
+}
+</script>");
+            Assert.Contains("cached=v1;", _site.Get("SiteTests/Cache.aspx?set=v1"));
+            // The test's App.config names this site in Cache.SyncDomain. SyncCache's URL encoding starts
+            // System.Web's configuration, so it runs in a domain of its own.
+            var domain = AppDomain.CreateDomain("sync", null, AppDomain.CurrentDomain.SetupInformation);
+            try { domain.DoCallBack(() => ValtaVel.Utils.Function.SyncCache("synced", true)); }
+            finally { AppDomain.Unload(domain); }
+            Assert.Contains("cached=;", _site.Get("SiteTests/Cache.aspx"));
         }
 
         [Fact]
