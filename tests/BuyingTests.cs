@@ -259,5 +259,21 @@ namespace ZenlaLia.Tests
         {
             Assert.Throws(refusal, () => call());
         }
+
+        [Fact]
+        public void Example_RunsAsTheReadmeSays()
+        {
+            var info = new System.Diagnostics.ProcessStartInfo("mono", "examples/BuyingExample/bin/Debug/BuyingExample.exe")
+            {
+                WorkingDirectory = SiteFixture.Root, UseShellExecute = false, RedirectStandardOutput = true
+            };
+            using (var example = System.Diagnostics.Process.Start(info))
+            {
+                string output = example.StandardOutput.ReadToEnd();
+                example.WaitForExit();
+                Assert.Equal(0, example.ExitCode);
+                Assert.Contains("East Cement    197500.00  won", output);
+            }
+        }
     }
 }

@@ -75,6 +75,33 @@ namespace ZenlaLia.Tests
         }
 
         [Fact]
+        public void Pagination_RendersItsLinks_MessageAndGoBox_AndStaticUrls()
+        {
+            // A page of this test's own with two pagers on page 3 of 95 records, 10 a page.
+            Directory.CreateDirectory(Path.Combine(_site.SitePath, "SiteTests"));
+            File.WriteAllText(Path.Combine(_site.SitePath, "SiteTests", "Pager.aspx"), @"<%@ Page Language=""C#"" %>
+<%@ Register Assembly=""ZenlaLia.Public.Control"" Namespace=""ZenlaLia.Public.Control"" TagPrefix=""zl"" %>
+<script runat=""server"">
+protected override void OnLoad(EventArgs e)
+{
+    a.PageStruct = new ValtaVel.Database.PageStructure { Counts = 95, PageSize = 10, CurrPage = 3 };
+    b.PageStruct = new ValtaVel.Database.PageStructure { Counts = 95, PageSize = 10, CurrPage = 3 };
+}
+</script>
+<div id=""a""><zl:Pagination ID=""a"" runat=""server"" DisplayPage=""5"" DisplayMessage=""true"" DisplayGoPage=""true"" /></div>
+<div id=""b""><zl:Pagination ID=""b"" runat=""server"" DisplayPage=""5"" TargetUrlFormat=""{ThisPage}.htm"" /></div>");
+            string page = _site.Get("SiteTests/Pager.aspx?x=1");
+            string a = page.Substring(0, page.IndexOf("<div id=\"b\">")), b = page.Substring(a.Length);
+            foreach (int n in new[] { 1, 2, 4, 5, 6, 10 })   // first, previous, numbers, next, more, last
+                Assert.Contains("href=\"/SiteTests/Pager.aspx?page=" + n + "&x=1\"", a);
+            Assert.Contains("<span>3</span>", a);
+            Assert.Contains("<b>95</b>", a);
+            Assert.Contains("<input type=\"text\"", a);
+            Assert.Contains("href=\"/SiteTests/4.htm\"", b);
+            Assert.Contains("href=\"/SiteTests/10.htm\"", b);
+        }
+
+        [Fact]
         public void SyncCache_RemovesTheItemFromThePeerSite()
         {
             // A page of this test's own that caches a value in the site and shows it.
