@@ -35,8 +35,12 @@ namespace ZenlaLia.Tests
         {
             Assert.Contains("<h1>Admin</h1>", _site.Get("Admin/Index.aspx"));
             Assert.Contains("ProductList.aspx", _site.Get("Index.aspx"));
-            // Global.asax's Application_Start configured log4net, whose file appender made its file.
-            Assert.True(File.Exists(Path.Combine(_site.SitePath, "App_Data", "logs", "ZenlaLia.log")));
+            // Global.asax's Application_Start configured log4net from Web.config: a refused login is
+            // written to the file it names.
+            _site.Get("Admin/ProductList.aspx");
+            string log = Path.Combine(_site.SitePath, "App_Data", "logs", "ZenlaLia.log");
+            using (var reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                Assert.Contains("用户未登录", reader.ReadToEnd());
         }
 
         [Fact]
