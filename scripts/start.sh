@@ -2,8 +2,9 @@
 # Starts a web app on 127.0.0.1 under nginx + fastcgi-mono-server4 and prints its URL.
 #   bash scripts/start.sh 005 [port]    ZenlaLia_Buying (default port 8005)
 #   bash scripts/start.sh 001 [port]    OAWeb (default port 8001)
-# It builds the app, lays out its site in run/<app>/site (pages, Web.config, bin/), creates the
-# database from the shipped schema when there is none, and stops both servers when it is stopped.
+# It builds the app, lays out its site in run/<app>/site (pages, Web.config, images, bin/), creates the
+# database from the shipped schema when there is none, runs both servers from the site folder (relative
+# paths in settings, e.g. UploadPath, resolve there) and stops them when it is stopped.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 app="${1:-005}"
@@ -20,7 +21,7 @@ export MONO_IOMAP=all
 
 mkdir -p "$site/bin" "$site/App_Data" "$run/tmp"
 dotnet build "$proj" -nologo -v q > "$run/build.log" || { cat "$run/build.log" >&2; exit 1; }
-(cd "$src" && find . \( -name '*.aspx' -o -name '*.ashx' -o -name '*.asax' -o -name 'Web.config' \) -exec cp --parents {} "$site" \;)
+(cd "$src" && find . \( -name '*.aspx' -o -name '*.ashx' -o -name '*.asax' -o -name 'Web.config' -o -name '*.png' \) -exec cp --parents {} "$site" \;)
 cp -r "$(dirname "$proj")/bin/Debug/." "$site/bin/"
 schemas=("$root"/*/Maps/*schema.sql)
 if [ ! -f "$site/App_Data/ZenlaLia.db" ] && [ -f "${schemas[0]}" ]; then
@@ -56,6 +57,7 @@ http {
 }
 CONF
 
+cd "$site"
 pids=()
 stop() { kill "${pids[@]}" 2>/dev/null || true; wait 2>/dev/null || true; }
 trap stop EXIT

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="ZenlaLia_Buying.Upload" %>

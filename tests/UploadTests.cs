@@ -1,0 +1,107 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using Xunit;
+
+namespace ZenlaLia.Tests
+{
+    [Collection("Site")]
+    public class UploadTests
+    {
+        private readonly SiteFixture _site;
+        public UploadTests(SiteFixture site) { _site = site; }
+
+        /// <summary>Posts one file to Upload.aspx as multipart/form-data; the "result|saved path" lines it answers.</summary>
+        private string[] Upload(string query, string fileName, byte[] content)
+        {
+            string boundary = Guid.NewGuid().ToString("N");
+            var request = (HttpWebRequest)WebRequest.Create(_site.Url + "Upload.aspx?" + query);
+            request.Method = "POST";
+            request.Timeout = 180000;
+            request.ContentType = "multipart/form-data; boundary=" + boundary;
+            byte[] head = Encoding.UTF8.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" + fileName + "\"\r\n\r\n");
+            byte[] tail = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
+            using (var body = request.GetRequestStream())
+                foreach (byte[] part in new[] { head, content, tail }) body.Write(part, 0, part.Length);
+            using (var response = request.GetResponse())
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return reader.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        private string Saved(string line)
+        {
+            return Path.Combine(_site.SitePath, "upload", line.Substring(line.IndexOf('|') + 1));
+        }
+
+        private static bool Near(Color a, Color b)
+        {
+            return Math.Abs(a.R - b.R) < 25 && Math.Abs(a.G - b.G) < 25 && Math.Abs(a.B - b.B) < 25;
+        }
+
+        [Theory]
+        [InlineData("Hex", "[0-9a-f]{1,8}")]
+        [InlineData("Guid", "[0-9a-f]{8}(-[0-9a-f]{4}){3}-[0-9a-f]{12}")]
+        [InlineData("Date", @"\d{21}")]
+        [InlineData("Custom", "Upload")]
+        public void TextFile_IsSavedInTodaysUploadFolder_NamedAsItsSaveNameGives(string saveName, string name)
+        {
+            byte[] text = Encoding.UTF8.GetBytes("notes " + saveName);
+            string line = Upload("mode=file&name=" + saveName, "notes.txt", text).Single();
+            Assert.Matches("^1\\|file/" + DateTime.Today.ToString("yyyy'/'MM'/'dd") + "/" + name + "\\.txt$", line);
+            Assert.Equal(text, File.ReadAllBytes(Saved(line)));
+        }
+
+        /// <summary>
+        /// A 400x200 blue JPEG: the marks (45% gray text, 45% black mark.png) tint the bottom right;
+        /// thumbnails of 100x100 take each mode's size, AutoFill with white bands above and below.
+        /// </summary>
+        [Theory]
+        [InlineData("text", 400, 200, "#2040C0", "#4B5DA3")]
+        [InlineData("image", 400, 200, "#2040C0", "#12236A")]
+        [InlineData("AutoCut", 100, 100, "#2040C0", null)]
+        [InlineData("AutoFill", 100, 100, "#FFFFFF", null)]
+        [InlineData("ForceZoom", 100, 100, "#2040C0", null)]
+        [InlineData("OnlyWidth", 100, 50, "#2040C0", null)]
+        [InlineData("OnlyHeight", 200, 100, "#2040C0", null)]
+        public void Jpeg_IsSavedWithItsWatermark_OrAsThumbnailInTheSizeItsModeGives(string mode, int width, int height, string top, string mark)
+        {
+            Color blue = ColorTranslator.FromHtml("#2040C0");
+            byte[] jpeg;
+            using (var bmp = new Bitmap(400, 200))
+            using (var g = Graphics.FromImage(bmp))
+            using (var stream = new MemoryStream())
+            {
+                g.Clear(blue);
+                bmp.Save(stream, ImageFormat.Jpeg);
+                jpeg = stream.ToArray();
+            }
+            string[] lines = Upload("mode=" + mode + "&w=100&h=100", "photo.jpg", jpeg);
+            Assert.All(lines, line => Assert.StartsWith("1|image/", line));
+            using (var saved = new Bitmap(Saved(lines.Last())))
+            {
+                Assert.Equal(new Size(width, height), saved.Size);
+                Assert.True(Near(blue, saved.GetPixel(width / 2, height / 2)));
+                Assert.True(Near(ColorTranslator.FromHtml(top), saved.GetPixel(width / 2, 2)));
+                if (mark == null) return;
+                var marked = from x in Enumerable.Range(width / 2, width / 2)
+                             from y in Enumerable.Range(height / 2, height / 2)
+                             where Near(ColorTranslator.FromHtml(mark), saved.GetPixel(x, y))
+                             select x;
+                Assert.NotEmpty(marked);
+            }
+        }
+
+        [Theory]
+        [InlineData("file", "page.aspx", "file")]
+        [InlineData("text", "notes.txt", "image")]
+        public void FileOfATypeTheSettingsRefuse_IsNotSaved(string mode, string fileName, string folder)
+        {
+            Assert.Equal("-4|", Upload("mode=" + mode, fileName, Encoding.UTF8.GetBytes("<%= 1 %>")).Single());
+            Assert.Empty(Directory.GetFiles(Path.Combine(_site.SitePath, "upload", folder), "*" + Path.GetExtension(fileName), SearchOption.AllDirectories));
+        }
+    }
+}
