@@ -2,7 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
+using System.Net;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -27,7 +27,7 @@ namespace ZenlaLia.Tests
 
         private void Post(int subcateId, string listing)
         {
-            _site.Send("Post.aspx", "subcateId=" + subcateId + "&manuId=2&prolist=" + HttpUtility.UrlEncode(HttpUtility.HtmlEncode(listing)));
+            _site.Send("Post.aspx", "subcateId=" + subcateId + "&manuId=2&prolist=" + WebUtility.UrlEncode(WebUtility.HtmlEncode(listing)));
         }
 
         [Fact]
