@@ -120,6 +120,16 @@ namespace ZenlaLia.Tests
         }
 
         [Fact]
+        public void CountExists_AndPageSortedByTheGivenColumn()
+        {
+            Assert.Equal(30, _products.GetRecordsCount(Keys("manuId", 7)));
+            Assert.True(_products.IsRecordHas(Keys("ProName", "P05")));
+            Assert.False(_products.IsRecordHas(Keys("ProName", "P99")));
+            IList<Product> list = _products.GetRecordsforPage(Keys("manuId", 7, "SortId", "subcateId", "SortType", 0, "PageSize", 5), new PageStructure());
+            Assert.Equal(new[] { 1, 2, 3, 4, 5 }, list.Select(p => p.subcateId));
+        }
+
+        [Fact]
         public void Transaction_RolledBack_LeavesNoRow()
         {
             _products.BeginTransaction();
