@@ -8,7 +8,7 @@
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
 app="${1:-005}"
-port="${2:-80${app}}"
+port="${2:-80${app:1}}"
 case "$app" in
   005) proj="$root/005_ZenlaLiaBuying/ZenlaLia_Buying.csproj" ;;
   001) proj="$root/001_OAWeb/OAWeb.csproj" ;;
