@@ -39,12 +39,10 @@ protected override void OnLoad(EventArgs e)
         public PageBaseTests(SiteFixture site)
         {
             _site = site;
-            string dir = Path.Combine(site.SitePath, "PageBaseTests");
-            if (!Directory.Exists(dir))
+            if (!Directory.Exists(Path.Combine(site.SitePath, "PageBaseTests")))
             {
-                Directory.CreateDirectory(dir);
-                File.WriteAllText(Path.Combine(dir, "Login.aspx"), OwnLogin);
-                File.WriteAllText(Path.Combine(dir, "Probe.aspx"), Probe);
+                site.WritePage("PageBaseTests/Login.aspx", OwnLogin);
+                site.WritePage("PageBaseTests/Probe.aspx", Probe);
             }
         }
 

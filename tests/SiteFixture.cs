@@ -65,6 +65,14 @@ namespace ZenlaLia.Tests
                 return reader.ReadToEnd();
         }
 
+        /// <summary>Writes a page of a test's own into the started site (it does not ship with it).</summary>
+        public void WritePage(string path, string text)
+        {
+            string file = Path.Combine(SitePath, path);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, text);
+        }
+
         /// <summary>Runs SQL on the site's database with the sqlite3 shell; its output.</summary>
         public string Sql(string sql)
         {

@@ -82,8 +82,7 @@ namespace ZenlaLia.Tests
         public void Pagination_RendersItsLinks_MessageAndGoBox_AndStaticUrls()
         {
             // A page of this test's own with two pagers on page 3 of 95 records, 10 a page.
-            Directory.CreateDirectory(Path.Combine(_site.SitePath, "SiteTests"));
-            File.WriteAllText(Path.Combine(_site.SitePath, "SiteTests", "Pager.aspx"), @"<%@ Page Language=""C#"" %>
+            _site.WritePage("SiteTests/Pager.aspx", @"<%@ Page Language=""C#"" %>
 <%@ Register Assembly=""ZenlaLia.Public.Control"" Namespace=""ZenlaLia.Public.Control"" TagPrefix=""zl"" %>
 <script runat=""server"">
 protected override void OnLoad(EventArgs e)
@@ -109,8 +108,7 @@ protected override void OnLoad(EventArgs e)
         public void SyncCache_RemovesTheItemFromThePeerSite()
         {
             // A page of this test's own that caches a value in the site and shows it.
-            Directory.CreateDirectory(Path.Combine(_site.SitePath, "SiteTests"));
-            File.WriteAllText(Path.Combine(_site.SitePath, "SiteTests", "Cache.aspx"), @"<%@ Page Language=""C#"" Inherits=""ValtaVel.Utility.Web.PageBase"" %>
+            _site.WritePage("SiteTests/Cache.aspx", @"<%@ Page Language=""C#"" Inherits=""ValtaVel.Utility.Web.PageBase"" %>
 <script runat=""server"">
 protected override void OnLoad(EventArgs e)
 {
