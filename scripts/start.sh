@@ -10,8 +10,8 @@ root="$(cd "$(dirname "$0")/.." && pwd)"
 app="${1:-005}"
 port="${2:-80${app:1}}"
 case "$app" in
-  005) proj="$root/005_ZenlaLiaBuying/ZenlaLia_Buying.csproj" ;;
-  001) proj="$root/001_OAWeb/OAWeb.csproj" ;;
+  005) proj="$root/005_ZenlaLiaBuying/ZenlaLia_Buying.csproj"; index=Index.aspx ;;
+  001) proj="$root/001_OAWeb/OAWeb.csproj"; index=Default.aspx ;;
   *) echo "usage: $0 005|001 [port]" >&2; exit 2 ;;
 esac
 src="$(dirname "$proj")/src"
@@ -51,12 +51,11 @@ http {
   server {
     listen 127.0.0.1:$port;
     root $site;
-    index Index.aspx Default.aspx;
     location / {
       include /etc/nginx/fastcgi_params;
       fastcgi_param PATH_INFO "";
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
-      fastcgi_index Index.aspx;
+      fastcgi_index $index;
       fastcgi_pass 127.0.0.1:$fcgi;
     }
   }

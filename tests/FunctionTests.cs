@@ -243,6 +243,15 @@ namespace ZenlaLia.Tests
         }
 
         [Fact]
+        public void RandomAlphaNumString_DrawsEveryDigitAndLetter()
+        {
+            var s = Function.RandomAlphaNumString(4000);
+            Assert.Equal(4000, s.Length);
+            Assert.Equal(62, s.Distinct().Count());
+            Assert.True(s.All(char.IsLetterOrDigit));
+        }
+
+        [Fact]
         public void RunProcess_RunsInTheGivenFolder()
         {
             var dir = Path.GetTempPath();

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Threading;
 using ValtaVel.Utility.Queue;
 using ValtaVel.Utils;
@@ -41,13 +42,31 @@ namespace ZenlaLia.Tests
                 scheduler.SchedulerFired += (s, e) => { Interlocked.Increment(ref fired); first.Set(); };
                 scheduler.Schedule(1);
                 Assert.True(first.Wait(5000));
-                // Past the half-second pause after a firing (a stop within it is undone), before
-                // the next firing a second later.
-                Thread.Sleep(900);
-                Assert.Equal(1, fired);
+                // Within the half-second pause after a firing, the next firing being a second later.
+                Thread.Sleep(100);
                 scheduler.ScheduleStop();
-                Thread.Sleep(1500);
+                Thread.Sleep(1800);
                 Assert.Equal(1, fired);
+            }
+        }
+
+        [Fact]
+        public void Scheduler_MonthlyPastTheTimersLimit_StaysArmedWithoutFiring()
+        {
+            int fired = 0;
+            using (var scheduler = new Scheduler())
+            {
+                scheduler.SchedulerFired += (s, e) => Interlocked.Increment(ref fired);
+                // Today at midnight has passed, so the next firing is a month (28 days or more) away.
+                scheduler.ScheduleMonthly(DateTime.Now.Day, "00:00:00");
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                var timer = (System.Timers.Timer)typeof(Scheduler).GetField("_timer", flags).GetValue(scheduler);
+                Assert.True(timer.Enabled);
+                // The limit elapsing short of the target re-arms the timer and raises nothing.
+                typeof(Scheduler).GetMethod("_timer_Elapsed", flags).Invoke(scheduler, new object[] { timer, null });
+                Assert.True(timer.Enabled);
+                Assert.Equal(0, fired);
+                scheduler.ScheduleStop();
             }
         }
     }

@@ -145,7 +145,7 @@ namespace ZenlaLia.Tests
         public void Default_ShowsTheCategories()
         {
             _site.Sql("INSERT INTO ProductCate (Name) VALUES ('Ink cartridges')");
-            Assert.Contains("Ink cartridges", _site.Get("Default.aspx"));
+            Assert.Contains("Ink cartridges", _site.Get(""));
         }
     }
 }

@@ -368,7 +368,7 @@ namespace ValtaVel.Utils
             {
                 // Codes between the digit and letter ranges are drawn and rejected, so the number
                 // of loop passes varies. Only accepted characters advance i.
-                var temp = ran.Next(48, 122);
+                var temp = ran.Next(48, 123);
                 if ((temp >= 48 && temp <= 57) || ((temp >= 65 && temp <= 90) || (temp >= 97 && temp <= 122)))
                 {
                     res.Append(Convert.ToChar(temp));

@@ -38,6 +38,11 @@ namespace ValtaVel.Utils
         private bool _isStart;
 
         /// <summary>
+        /// flag to check if the timer is armed for its limit, short of the next firing.
+        /// </summary>
+        private bool _isShort;
+
+        /// <summary>
         /// Event to fire when the schedule fires
         /// </summary>
         public event EventHandler SchedulerFired;
@@ -60,19 +65,21 @@ namespace ValtaVel.Utils
         {
             // Handlers run on a thread-pool thread, and the timer keeps running while they do; a
             // slow handler can overlap the next Elapsed.
-            if (this.SchedulerFired.IsNotNull())
+            if (this.SchedulerFired.IsNotNull() && !_isShort)
             {
                 SchedulerFired(this, e);
             }
             // Each schedule is one-shot: the timer is stopped and a fresh interval is computed, so
             // the period is never left at the value computed for this run.
             _timer.Stop();
-            if (_isStart && _timer.IsNotNull())
+            // The half-second pause moves "now" past the target time, so the daily, weekly or
+            // monthly branch does not compute an interval of about zero and fire twice.
+            if (!_isShort) System.Threading.Thread.Sleep(500);
+            // _isStart is read after the pause, under the lock ScheduleStop takes, so a stop made
+            // at any moment holds.
+            lock (_timer)
             {
-                // The half-second pause moves "now" past the target time, so the daily, weekly or
-                // monthly branch does not compute an interval of about zero and fire twice.
-                System.Threading.Thread.Sleep(500);
-                SetTimer();
+                if (_isStart && _timer.IsNotNull()) SetTimer();
             }
         }
 
@@ -86,7 +93,11 @@ namespace ValtaVel.Utils
                 _isStart = true;
                 // Interval must be greater than zero; a target that is exactly now yields zero and
                 // Timer throws.
-                _timer.Interval = GetNextInterval();
+                // Timer takes at most Int32.MaxValue ms (about 24.8 days); a later firing is
+                // reached by re-arming when the limit elapses.
+                double interval = GetNextInterval();
+                _isShort = interval > Int32.MaxValue;
+                _timer.Interval = Math.Min(interval, Int32.MaxValue);
                 _timer.Start();
             }
         }
@@ -105,9 +116,12 @@ namespace ValtaVel.Utils
         /// </summary>
         public void ScheduleStop()
         {
-            _isStart = false;
-            _timer.Stop();
-            _timer.Enabled = false;
+            lock (_timer)
+            {
+                _isStart = false;
+                _timer.Stop();
+                _timer.Enabled = false;
+            }
         }
 
         /// <summary>
