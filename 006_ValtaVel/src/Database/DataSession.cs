@@ -40,10 +40,10 @@ namespace ValtaVel.Database
             _connectionString = settings.ConnectionString;
         }
 
-        public T QueryForObject<T>(string query) { return First(Read<T>(null, query, null, null, 1, Row<T>)); }
-        public T QueryForObject<T>(string field, object entity) { return First(Read<T>(field, null, entity, null, 1, Row<T>)); }
-        public List<T> QueryForList<T>(string query, PageStructure page) { return Read<T>(null, query, null, page, int.MaxValue, Row<T>); }
-        public List<T> QueryForList<T>(string field, object entity, PageStructure page) { return Read<T>(field, null, entity, page, int.MaxValue, Row<T>); }
+        public T QueryForObject<T>(string query) { return First(Read<T>(null, query, null, null, 1, Row<T>())); }
+        public T QueryForObject<T>(string field, object entity) { return First(Read<T>(field, null, entity, null, 1, Row<T>())); }
+        public List<T> QueryForList<T>(string query, PageStructure page) { return Read<T>(null, query, null, page, int.MaxValue, Row<T>()); }
+        public List<T> QueryForList<T>(string field, object entity, PageStructure page) { return Read<T>(field, null, entity, page, int.MaxValue, Row<T>()); }
         public List<TValue> QueryForUnique<TValue>(string query, PageStructure page) { return Read<TValue>(null, query, null, page, int.MaxValue, FirstColumn<TValue>); }
         public List<TValue> QueryForUnique<TValue>(string field, object entity, PageStructure page) { return Read<TValue>(field, null, entity, page, int.MaxValue, FirstColumn<TValue>); }
         public DataSet QueryForDataSet(string query) { return Run(null, query, null, Fill); }
@@ -338,21 +338,34 @@ namespace ValtaVel.Database
         }
 
         /// <summary>
-        /// A row as T: its properties set from the columns of the same name.
+        /// Rows as T: its properties set from the columns of the same name, looked up once, on the
+        /// first row the query reads.
         /// </summary>
-        private static T Row<T>(IDataRecord record)
+        private static Func<IDataRecord, T> Row<T>()
         {
             if (IsSimple(typeof(T)))
-                return FirstColumn<T>(record);
-            T item = Activator.CreateInstance<T>();
-            for (int i = 0; i < record.FieldCount; i++)
+                return FirstColumn<T>;
+            PropertyInfo[] properties = null;
+            return record =>
             {
-                PropertyInfo property = Property(typeof(T), record.GetName(i));
-                object value = record.GetValue(i);
-                if (property != null && property.CanWrite && !(value is DBNull))
-                    property.SetValue(item, To(value, property.PropertyType), null);
-            }
-            return item;
+                if (properties == null)
+                {
+                    properties = new PropertyInfo[record.FieldCount];
+                    for (int i = 0; i < properties.Length; i++)
+                    {
+                        PropertyInfo property = Property(typeof(T), record.GetName(i));
+                        properties[i] = property != null && property.CanWrite ? property : null;
+                    }
+                }
+                T item = Activator.CreateInstance<T>();
+                for (int i = 0; i < properties.Length; i++)
+                {
+                    object value = record.GetValue(i);
+                    if (properties[i] != null && !(value is DBNull))
+                        properties[i].SetValue(item, To(value, properties[i].PropertyType), null);
+                }
+                return item;
+            };
         }
 
         /// <summary>
