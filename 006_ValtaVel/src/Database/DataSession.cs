@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using ValtaVel.Database.Collection;
 using ValtaVel.Database.Transaction;
+using ValtaVel.Utility.Objects;
 
 namespace ValtaVel.Database
 {
@@ -150,7 +151,7 @@ namespace ValtaVel.Database
             bool set = sql.Contains("{set}");
             var clauses = new List<string>();
             IDictionary keys = entity as IDictionary;
-            if (keys == null && entity != null && sql.Contains("{filter}") && !IsSimple(entity.GetType()))
+            if (keys == null && entity != null && sql.Contains("{filter}") && !ReflectionInfo.IsSimple(entity.GetType()))
                 keys = FilledColumns(entity, columns);
             if (keys != null)
             {
@@ -207,7 +208,7 @@ namespace ValtaVel.Database
             var keys = new Hashtable();
             foreach (PropertyInfo property in entity.GetType().GetProperties())
             {
-                if (property.GetIndexParameters().Length > 0 || !IsSimple(property.PropertyType) || Find(columns, property.Name) == null)
+                if (property.GetIndexParameters().Length > 0 || !ReflectionInfo.IsSimple(property.PropertyType) || Find(columns, property.Name) == null)
                     continue;
                 object value = property.GetValue(entity, null);
                 object empty = property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null;
@@ -292,7 +293,7 @@ namespace ValtaVel.Database
         private static object ValueOf(object entity, string name)
         {
             object value;
-            if (entity == null || IsSimple(entity.GetType()))
+            if (entity == null || ReflectionInfo.IsSimple(entity.GetType()))
                 return entity;
             if (entity is IDictionary)
                 return Lookup((IDictionary)entity, name, out value) ? value : null;
@@ -303,13 +304,6 @@ namespace ValtaVel.Database
         private static PropertyInfo Property(Type type, string name)
         {
             return type.GetProperty(name) ?? Array.Find(type.GetProperties(), p => p.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
-        }
-
-        private static bool IsSimple(Type type)
-        {
-            type = Nullable.GetUnderlyingType(type) ?? type;
-            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
-                || type == typeof(DateTime) || type == typeof(Guid);
         }
 
         private static object To(object value, Type type)
@@ -343,7 +337,7 @@ namespace ValtaVel.Database
         /// </summary>
         private static Func<IDataRecord, T> Row<T>()
         {
-            if (IsSimple(typeof(T)))
+            if (ReflectionInfo.IsSimple(typeof(T)))
                 return FirstColumn<T>;
             PropertyInfo[] properties = null;
             return record =>

@@ -36,7 +36,10 @@ namespace ValtaVel.Utility.Objects
         /// </summary>
         public string[] ReadableSimpleMemberNames { get; private set; }
 
-        private static bool IsSimple(Type type)
+        /// <summary>
+        /// 简单类型：一个值，而非有成员的对象（DataSession 据此绑定参数、映射行）
+        /// </summary>
+        internal static bool IsSimple(Type type)
         {
             type = Nullable.GetUnderlyingType(type) ?? type;
             return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
