@@ -3,8 +3,8 @@
 # host, nginx, the sqlite3 shell (to create the databases) and libgdiplus with a font (images).
 set -euo pipefail
 packages="mono-complete mono-fastcgi-server4 nginx-light sqlite3 libgdiplus fonts-dejavu-core"
-if ! dpkg-query -W -f='${Status}\n' $packages 2>/dev/null | grep -qv "install ok installed" \
-   && [ "$(dpkg-query -W -f='${Status}\n' $packages 2>/dev/null | wc -l)" -eq 6 ]; then
+installed="$(dpkg-query -W -f='${Status}\n' $packages 2>/dev/null | grep -c "install ok installed" || true)"
+if [ "$installed" -eq "$(echo $packages | wc -w)" ]; then
   exit 0
 fi
 apt-get update
