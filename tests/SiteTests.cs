@@ -55,6 +55,16 @@ namespace ZenlaLia.Tests
         }
 
         [Fact]
+        public void Post_AtTheSameTime_EachRequestStoresItsOwnItem()
+        {
+            int[] ids = Enumerable.Range(9401, 12).ToArray();
+            System.Net.ServicePointManager.FindServicePoint(new Uri(_site.Url)).ConnectionLimit = ids.Length;
+            System.Threading.Tasks.Parallel.ForEach(ids, new System.Threading.Tasks.ParallelOptions { MaxDegreeOfParallelism = 12 }, id => Post(4, Listing(300, id)));
+            Assert.Equal(string.Join(",", ids), _site.Sql("SELECT group_concat(ProId) FROM (SELECT DISTINCT ProId FROM Product WHERE ProId BETWEEN 9401 AND 9412 ORDER BY ProId)"));
+            Assert.Equal("12", _site.Sql("SELECT COUNT(*) FROM Product WHERE ProId BETWEEN 9401 AND 9412"));
+        }
+
+        [Fact]
         public void HandlerProduct_GivesAtMostEightOfTheSubCategory_WithoutParams()
         {
             Post(6, Listing(900, Enumerable.Range(9201, 10).ToArray()));
@@ -81,27 +91,35 @@ namespace ZenlaLia.Tests
         [Fact]
         public void Pagination_RendersItsLinks_MessageAndGoBox_AndStaticUrls()
         {
-            // A page of this test's own with two pagers on page 3 of 95 records, 10 a page.
-            _site.WritePage("SiteTests/Pager.aspx", @"<%@ Page Language=""C#"" %>
+            // A page of this test's own with two pagers on page 3 of 95 records, 10 a page, in a
+            // folder whose name holds a quote. The go button is turned on at the first load only; a
+            // postback brings it from view state.
+            _site.WritePage("SiteTests/it's/Pager.aspx", @"<%@ Page Language=""C#"" %>
 <%@ Register Assembly=""ZenlaLia.Public.Control"" Namespace=""ZenlaLia.Public.Control"" TagPrefix=""zl"" %>
 <script runat=""server"">
 protected override void OnLoad(EventArgs e)
 {
+    if (!IsPostBack) a.DisplayGoPageButton = true;
     a.PageStruct = new ValtaVel.Database.PageStructure { Counts = 95, PageSize = 10, CurrPage = 3 };
     b.PageStruct = new ValtaVel.Database.PageStructure { Counts = 95, PageSize = 10, CurrPage = 3 };
 }
 </script>
-<div id=""a""><zl:Pagination ID=""a"" runat=""server"" DisplayPage=""5"" DisplayMessage=""true"" DisplayGoPage=""true"" /></div>
-<div id=""b""><zl:Pagination ID=""b"" runat=""server"" DisplayPage=""5"" TargetUrlFormat=""{ThisPage}.htm"" /></div>");
-            string page = _site.Get("SiteTests/Pager.aspx?x=1");
+<form runat=""server""><div id=""a""><zl:Pagination ID=""a"" runat=""server"" DisplayPage=""5"" DisplayMessage=""true"" DisplayGoPage=""true"" /></div>
+<div id=""b""><zl:Pagination ID=""b"" runat=""server"" DisplayPage=""5"" TargetUrlFormat=""{ThisPage}.htm"" /></div><asp:Button ID=""go"" runat=""server"" Text=""go"" /></form>");
+            string page = _site.Get("SiteTests/it's/Pager.aspx?x=1");
             string a = page.Substring(0, page.IndexOf("<div id=\"b\">")), b = page.Substring(a.Length);
             foreach (int n in new[] { 1, 2, 4, 5, 6, 10 })   // first, previous, numbers, next, more, last
-                Assert.Contains("href=\"/SiteTests/Pager.aspx?page=" + n + "&x=1\"", a);
+                Assert.Contains("href=\"/SiteTests/it's/Pager.aspx?page=" + n + "&x=1\"", a);
             Assert.Contains("<span>3</span>", a);
             Assert.Contains("<b>95</b>", a);
-            Assert.Contains("<input type=\"text\"", a);
-            Assert.Contains("href=\"/SiteTests/4.htm\"", b);
-            Assert.Contains("href=\"/SiteTests/10.htm\"", b);
+            Assert.Contains("window.location.href=('/SiteTests/it\\u0027s/Pager.aspx?page={ThisPagePlaceholder}", a);
+            Assert.Contains("type=\"button\"", a);
+            Assert.Contains("href=\"/SiteTests/it's/4.htm\"", b);
+            Assert.Contains("href=\"/SiteTests/it's/10.htm\"", b);
+            Func<string, string> field = name => Uri.EscapeDataString(Regex.Match(page, "id=\"" + name + "\" value=\"([^\"]*)\"").Groups[1].Value);
+            page = _site.Send("SiteTests/it's/Pager.aspx?x=1", "__VIEWSTATE=" + field("__VIEWSTATE") + "&__EVENTVALIDATION=" + field("__EVENTVALIDATION") + "&go=go");
+            Assert.Contains("<input type=\"text\"", page);
+            Assert.Contains("type=\"button\"", page);
         }
 
         [Fact]

@@ -217,7 +217,7 @@ Public.Control
                     if (pageCount > 1)
                     {
                         stringBuilder.Append(
-                        string.Format((DisplayGoPageButton ? goPageHtml + goButtonHtml : goPageHtml), string.IsNullOrEmpty(GoPageTextClass) ? "" : string.Format("class=\"{0}\"", GoPageTextClass), linkUrl.ToString(), "{ThisPagePlaceholder}", GoPageButtonText, string.IsNullOrEmpty(GoPageButtonClass) ? "" : string.Format("class=\"{0}\"", GoPageButtonClass), pageCount + 1, GoPageText));
+                        string.Format((DisplayGoPageButton ? goPageHtml + goButtonHtml : goPageHtml), string.IsNullOrEmpty(GoPageTextClass) ? "" : string.Format("class=\"{0}\"", GoPageTextClass), HttpUtility.JavaScriptStringEncode(linkUrl.ToString()), "{ThisPagePlaceholder}", GoPageButtonText, string.IsNullOrEmpty(GoPageButtonClass) ? "" : string.Format("class=\"{0}\"", GoPageButtonClass), pageCount + 1, GoPageText));
                     }
                 }
             }
@@ -354,6 +354,10 @@ Public.Control
             if (ViewState["PageControlState_" + ID + "_DisplayGoPage"] != null)
             {
                 DisplayGoPage = (bool)ViewState["PageControlState_" + ID + "_DisplayGoPage"];
+            }
+            if (ViewState["PageControlState_" + ID + "_DisplayGoPageButton"] != null)
+            {
+                DisplayGoPageButton = (bool)ViewState["PageControlState_" + ID + "_DisplayGoPageButton"];
             }
             if (ViewState["PageControlState_" + ID + "_GoPageButtonText"] != null)
             {

@@ -128,10 +128,11 @@ namespace ZenlaLia_Buying
             IList<Product> products = new List<Product>();
             string rpList = FormParam("prolist", "");
             rpList = HttpUtility.HtmlDecode(rpList);
-            StreamWriter sw = File.CreateText(Server.MapPath("~/33.txt"));
+            // A file of this request's own, so that posts at the same time do not share one.
+            string path = Path.GetTempFileName();
+            StreamWriter sw = File.CreateText(path);
             sw.WriteLine(rpList);
             sw.Close();
-            string path = Server.MapPath("~/33.txt");
             StringBuilder sb = new StringBuilder();
             using (StreamReader reader = new StreamReader(path, Encoding.UTF8))
             {
@@ -141,6 +142,7 @@ namespace ZenlaLia_Buying
                     sb.Append(line);//先填充至字符串，再用正则表达式
                 }
             }
+            File.Delete(path);
             rpList = sb.ToString();
             product = new Product();
             product.main_param = rpList;

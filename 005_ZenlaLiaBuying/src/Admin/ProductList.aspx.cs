@@ -31,7 +31,7 @@ namespace ZenlaLia_Buying.Admin
             };
             if (!string.IsNullOrEmpty(this.QueryParam("page")))
             {
-                struc.CurrPage = Convert.ToInt32(this.QueryParam("page"));
+                struc.CurrPage = this.QueryParam("page").ToInt(1);
             }
             table.Clear();
             table.Add("CurrPage", struc.CurrPage);
