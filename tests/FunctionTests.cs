@@ -94,7 +94,7 @@ namespace ZenlaLia.Tests
             {
                 return new[] { new[] { "X-Forwarded-For", (string) AppDomain.CurrentDomain.GetData("xff") } };
             }
-            public override string GetRemoteAddress() { return "127.0.0.5"; }
+            public override string GetRemoteAddress() { return (string) AppDomain.CurrentDomain.GetData("remote"); }
         }
 
         private static void ClientIp()
@@ -104,18 +104,21 @@ namespace ZenlaLia.Tests
         }
 
         // A web context switches the domain's configuration to System.Web's, so it runs in a domain of its own.
+        // The forwarded header counts only when a proxy on this machine or the intranet sent it.
         [Theory]
-        [InlineData("10.0.0.1, 8.8.8.8", "8.8.8.8")]
-        [InlineData("10.0.0.1, 192.168.1.2", "127.0.0.5")]
-        [InlineData("8.8.4.4", "8.8.4.4")]
-        [InlineData("unknown", "127.0.0.5")]
-        public void ClientIp_IsTheFirstPublicForwardedAddress(string forwarded, string expected)
+        [InlineData("10.0.0.1, 8.8.8.8", "127.0.0.5", "8.8.8.8")]
+        [InlineData("10.0.0.1, 192.168.1.2", "127.0.0.5", "127.0.0.5")]
+        [InlineData("8.8.4.4", "127.0.0.5", "8.8.4.4")]
+        [InlineData("unknown", "127.0.0.5", "127.0.0.5")]
+        [InlineData("8.8.4.4", "203.0.113.9", "203.0.113.9")]
+        public void ClientIp_IsTheFirstPublicForwardedAddress(string forwarded, string remote, string expected)
         {
             var setup = AppDomain.CurrentDomain.SetupInformation;
             var domain = AppDomain.CreateDomain("ip", null, setup);
             try
             {
                 domain.SetData("xff", forwarded);
+                domain.SetData("remote", remote);
                 domain.DoCallBack(ClientIp);
                 Assert.Equal(expected, domain.GetData("ip"));
             }
@@ -144,11 +147,22 @@ namespace ZenlaLia.Tests
                 Assert.Equal(bom, read);
                 Assert.Equal(Encoding.UTF8, Function.FileGetEncoding(path));
                 Assert.Equal(-1L, Function.FileSize(path + ".none", ""));
+                Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "a.txt"), Function.GetMapPath("/a.txt"));
             }
             finally
             {
                 File.Delete(path);
             }
+        }
+
+        [Fact]
+        public void Streams_AreCopiedAndReadByteForByte()
+        {
+            var bytes = new byte[] { 0, 0xFF, 0x0A, 0xC3 };
+            var to = new MemoryStream();
+            Function.StreamCopy(new MemoryStream(bytes), to);
+            Assert.Equal(bytes, to.ToArray());
+            Assert.Equal(bytes, to.ToByteArray());   // from the start, though the copy left it at the end
         }
 
         [Fact]
@@ -259,6 +273,7 @@ namespace ZenlaLia.Tests
             Assert.True(Function.RunProcess("sh", "-c \"echo x > " + name + "\"", dir));
             Assert.True(File.Exists(Path.Combine(dir, name)));
             File.Delete(Path.Combine(dir, name));
+            Assert.False(Function.RunProcess("sh", "-c \"exit 3\"", dir));
         }
     }
 }

@@ -82,9 +82,17 @@ protected override void OnLoad(EventArgs e)
         [Theory]
         [InlineData(205, "scope=3;")]    // the service's "205|3|0|1"
         [InlineData(206, "用户无权限")]  // "206|1|0|0": its last field is not 1
+        [InlineData(207, "用户无权限")]  // "1207|2|0|1" is another power
         public void PowerAbove100_IsGrantedByTheServiceRights(int power, string expected)
         {
             Assert.Contains(expected, _site.Get("PageBaseTests/Probe.aspx?power=" + power, Login("PageBaseTests/Login.aspx")));
+        }
+
+        [Fact]
+        public void PermissionsClient_SendsEachArgumentWhole()
+        {
+            // The started site's permission service, on its port + 2000 (the test's App.config).
+            Assert.Equal("205|1|0|1", new ValtaVel.Utility.Service.Permissions.PermissionsClient().GetUserRightByGroupId("li+wang", "7"));
         }
 
         [Fact]

@@ -51,6 +51,25 @@ namespace ZenlaLia.Tests
         }
 
         [Fact]
+        public void Scheduler_HandlerSlowerThanTheInterval_IsNotRunTwiceAtOnce()
+        {
+            int running = 0, most = 0;
+            using (var scheduler = new Scheduler())
+            {
+                scheduler.SchedulerFired += (s, e) =>
+                {
+                    most = Math.Max(most, Interlocked.Increment(ref running));
+                    Thread.Sleep(2500);
+                    Interlocked.Decrement(ref running);
+                };
+                scheduler.Schedule(1);
+                Thread.Sleep(4000);
+                scheduler.ScheduleStop();
+            }
+            Assert.Equal(1, most);
+        }
+
+        [Fact]
         public void Scheduler_MonthlyPastTheTimersLimit_StaysArmedWithoutFiring()
         {
             int fired = 0;

@@ -15,18 +15,18 @@ namespace ZenlaLia.Tests
         private readonly SiteFixture _site;
         public UploadTests(SiteFixture site) { _site = site; }
 
-        /// <summary>Posts one file to Upload.aspx as multipart/form-data; the "result|saved path" lines it answers.</summary>
-        private string[] Upload(string query, string fileName, byte[] content)
+        /// <summary>Posts files to Upload.aspx as multipart/form-data, one field each; the "result|saved path" lines it answers.</summary>
+        private string[] Upload(string query, params (string fileName, byte[] content)[] files)
         {
             string boundary = Guid.NewGuid().ToString("N");
             var request = (HttpWebRequest)WebRequest.Create(_site.Url + "Upload.aspx?" + query);
             request.Method = "POST";
             request.Timeout = 180000;
             request.ContentType = "multipart/form-data; boundary=" + boundary;
-            byte[] head = Encoding.UTF8.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"file\"; filename=\"" + fileName + "\"\r\n\r\n");
-            byte[] tail = Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
+            var parts = files.SelectMany((f, i) => new[] { Encoding.UTF8.GetBytes("--" + boundary + "\r\nContent-Disposition: form-data; name=\"file" + i + "\"; filename=\"" + f.fileName + "\"\r\n\r\n"), f.content, Encoding.UTF8.GetBytes("\r\n") });
+            byte[] tail = Encoding.UTF8.GetBytes("--" + boundary + "--\r\n");
             using (var body = request.GetRequestStream())
-                foreach (byte[] part in new[] { head, content, tail }) body.Write(part, 0, part.Length);
+                foreach (byte[] part in parts.Concat(new[] { tail })) body.Write(part, 0, part.Length);
             using (var response = request.GetResponse())
             using (var reader = new StreamReader(response.GetResponseStream()))
                 return reader.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
@@ -50,7 +50,7 @@ namespace ZenlaLia.Tests
         public void TextFile_IsSavedInTodaysUploadFolder_NamedAsItsSaveNameGives(string saveName, string name)
         {
             byte[] text = Encoding.UTF8.GetBytes("notes " + saveName);
-            string line = Upload("mode=file&name=" + saveName, "notes.txt", text).Single();
+            string line = Upload("mode=file&name=" + saveName, ("notes.txt", text)).Single();
             Assert.Matches("^1\\|file/" + DateTime.Today.ToString("yyyy'/'MM'/'dd") + "/" + name + "\\.txt$", line);
             Assert.Equal(text, File.ReadAllBytes(Saved(line)));
         }
@@ -70,16 +70,7 @@ namespace ZenlaLia.Tests
         public void Jpeg_IsSavedWithItsWatermark_OrAsThumbnailInTheSizeItsModeGives(string mode, int width, int height, string top, string mark)
         {
             Color blue = ColorTranslator.FromHtml("#2040C0");
-            byte[] jpeg;
-            using (var bmp = new Bitmap(400, 200))
-            using (var g = Graphics.FromImage(bmp))
-            using (var stream = new MemoryStream())
-            {
-                g.Clear(blue);
-                bmp.Save(stream, ImageFormat.Jpeg);
-                jpeg = stream.ToArray();
-            }
-            string[] lines = Upload("mode=" + mode + "&w=100&h=100", "photo.jpg", jpeg);
+            string[] lines = Upload("mode=" + mode + "&w=100&h=100", ("photo.jpg", Jpeg(blue)));
             Assert.All(lines, line => Assert.StartsWith("1|image/", line));
             using (var saved = new Bitmap(Saved(lines.Last())))
             {
@@ -95,12 +86,27 @@ namespace ZenlaLia.Tests
             }
         }
 
-        [Theory]
-        [InlineData("file", "page.aspx", "file")]
-        [InlineData("text", "notes.txt", "image")]
-        public void FileOfATypeTheSettingsRefuse_IsNotSaved(string mode, string fileName, string folder)
+        /// <summary>A 400x200 JPEG of one colour.</summary>
+        private static byte[] Jpeg(Color color)
         {
-            Assert.Equal("-4|", Upload("mode=" + mode, fileName, Encoding.UTF8.GetBytes("<%= 1 %>")).Single());
+            using (var bmp = new Bitmap(400, 200))
+            using (var g = Graphics.FromImage(bmp))
+            using (var stream = new MemoryStream())
+            {
+                g.Clear(color);
+                bmp.Save(stream, ImageFormat.Jpeg);
+                return stream.ToArray();
+            }
+        }
+
+        [Theory]
+        [InlineData("file", "page.aspx", "file", "notes.txt")]
+        [InlineData("text", "notes.txt", "image", "photo.jpg")]
+        public void FileOfATypeTheSettingsRefuse_IsNotSaved_TheNextFileOfThePostIs(string mode, string fileName, string folder, string next)
+        {
+            string[] lines = Upload("mode=" + mode, (fileName, Encoding.UTF8.GetBytes("<%= 1 %>")), (next, Jpeg(Color.White)));
+            Assert.Equal("-4|", lines[0]);
+            Assert.StartsWith("1|" + folder + "/", lines[1]);
             Assert.Empty(Directory.GetFiles(Path.Combine(_site.SitePath, "upload", folder), "*" + Path.GetExtension(fileName), SearchOption.AllDirectories));
         }
     }

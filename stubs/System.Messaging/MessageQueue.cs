@@ -13,7 +13,7 @@ using System.Threading.Tasks;
 namespace System.Messaging
 {
     public enum MessageQueueTransactionType { None, Automatic, Single }
-    public enum MessageQueueAccessRights { FullControl }
+    public enum MessageQueueAccessRights { FullControl, WriteMessage }
     public enum AcknowledgeTypes { None }
     public enum MessageQueueErrorCode { IOTimeout, QueueNotFound }
 
@@ -106,10 +106,11 @@ namespace System.Messaging
             return new MessageQueue(path);
         }
 
-        /// <summary>Full control for everyone opens the queue folder to every local user.</summary>
+        /// <summary>Full control for everyone opens the queue folder to every local user; write
+        /// lets them add message files (rwx-wx-wx) but not list, read or remove them.</summary>
         public void SetPermissions(string user, MessageQueueAccessRights rights)
         {
-            if (Environment.OSVersion.Platform == PlatformID.Unix) chmod(_folder, 0x1FF);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) chmod(_folder, rights == MessageQueueAccessRights.FullControl ? 0x1FF : 0x1DB);
         }
 
         [DllImport("libc", SetLastError = true)]

@@ -31,13 +31,15 @@ namespace System
                         {
                             var isoDate = new Newtonsoft.Json.Converters.IsoDateTimeConverter();
                             isoDate.DateTimeFormat = "yyyy-MM-dd HH:mm:ss";
-                            _jsonSettings = new JsonSerializerSettings
+                            // Published only once the converter is in, for the unlocked read above.
+                            var settings = new JsonSerializerSettings
                             {
                                 MissingMemberHandling = MissingMemberHandling.Ignore,
                                 NullValueHandling = NullValueHandling.Ignore,
                                 ReferenceLoopHandling = ReferenceLoopHandling.Ignore
                             };
-                            _jsonSettings.Converters.Add(isoDate);
+                            settings.Converters.Add(isoDate);
+                            _jsonSettings = settings;
                         }
                     }
                 }
@@ -431,14 +433,14 @@ namespace System
         /// </summary>
         public static bool IsType(this object obj, Type type)
         {
-            return obj.GetType().Equals(type);
+            return obj != null && obj.GetType().Equals(type);
         }
         /// <summary>
         /// 数组类型
         /// </summary>
         public static bool IsArray(this object obj)
         {
-            return obj.GetType().IsArray;
+            return obj != null && obj.GetType().IsArray;
         }
         /// <summary>
         /// DBNull
@@ -706,8 +708,13 @@ namespace System
         /// <returns></returns>
         public static byte[] ToByteArray(this Stream stream)
         {
+            // The whole stream, from its start, whatever its position; Read may return fewer bytes
+            // than asked, so it is called until the buffer is full.
             var buffer = new byte[stream.Length];
-            stream.Read(buffer, 0, buffer.Length);
+            stream.Position = 0;
+            int read = 0, n;
+            while (read < buffer.Length && (n = stream.Read(buffer, read, buffer.Length - read)) > 0)
+                read += n;
             return buffer;
         }
         #endregion

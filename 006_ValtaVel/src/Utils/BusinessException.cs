@@ -8,6 +8,7 @@ namespace ValtaVel.Utils
     /// <summary>
     /// 业务异常
     /// </summary>
+    [Serializable]
     public class BusinessException : ApplicationException
     {
         /// <summary>

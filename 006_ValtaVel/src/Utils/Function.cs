@@ -89,9 +89,8 @@ namespace ValtaVel.Utils
             proc.Start();
             proc.WaitForExit();
 
-            // After WaitForExit this only reflects that the process ran to completion. The exit
-            // code is not checked.
-            if (proc.HasExited)
+            // The process counts as normal when it ran to completion with exit code 0.
+            if (proc.HasExited && proc.ExitCode == 0)
                 result = true;
             proc.Close();
 
@@ -616,9 +615,9 @@ namespace ValtaVel.Utils
         /// </summary>
         public static string GetIPAddress()
         {
-            String result = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
-            // X-Forwarded-For is read before REMOTE_ADDR. A header value that contains no '.' is
-            // discarded.
+            String result = IsFromProxy() ? HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] : null;
+            // X-Forwarded-For, when a proxy sent the request, is read before REMOTE_ADDR. A header
+            // value that contains no '.' is discarded.
             if (result.IsNotNullAndEmpty())
             {
                 if (result.IndexOf(".") == -1)
@@ -653,6 +652,15 @@ namespace ValtaVel.Utils
                 result = HttpContext.Current.Request.UserHostAddress;
 
             return result;
+        }
+
+        /// <summary>
+        /// 请求是否经本机或内网的代理（REMOTE_ADDR 为回环或内网地址）而来；只有这时 X-Forwarded-For 可信
+        /// </summary>
+        internal static bool IsFromProxy()
+        {
+            string peer = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"] ?? "";
+            return peer == "::1" || peer.StartsWith("127.") || peer.StartsWith("10.") || peer.StartsWith("172.16.") || peer.StartsWith("192.168");
         }
 
         /// <summary>
@@ -884,12 +892,9 @@ namespace ValtaVel.Utils
         /// <param name="to"></param>
         public static void StreamCopy(Stream from, Stream to)
         {
-            // The data is decoded as text and written back with WriteLine, so the copy gains a
-            // trailing line break and is not byte-identical. Neither stream is closed here.
-            TextReader reader = new StreamReader(from);
-            TextWriter writer = new StreamWriter(to);
-            writer.WriteLine(reader.ReadToEnd());
-            writer.Flush();
+            // The bytes are copied as they are. Neither stream is closed here.
+            from.CopyTo(to);
+            to.Flush();
         }
 
         /// <summary>
@@ -910,7 +915,8 @@ namespace ValtaVel.Utils
                 // Outside a web request, the first path segment after a leading slash is dropped
                 // before the path is combined with the application base directory. For example,
                 // "/site/files/a.txt" becomes BaseDirectory + "files\a.txt".
-                strPath = strPath.Substring(strPath.IndexOf('\\', 1)).TrimStart('\\');
+                // A path with one segment only ("/a.txt") keeps it.
+                strPath = strPath.Substring(Math.Max(strPath.IndexOf('\\', 1), 0)).TrimStart('\\');
             }
             return
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strPath);
@@ -1019,12 +1025,14 @@ namespace ValtaVel.Utils
                 return false;
             try
             {
-                var reader = new StreamReader(localFile);
-                // CRLF is first turned into LF so that both line endings split the same way. A
-                // trailing newline leaves a final empty element, and on failure `lines` is left as
-                // passed in.
-                lines = reader.ReadToEnd().Replace(LineBreak, "\n").Split("\n".ToCharArray(), int.MaxValue);
-                reader.Close();
+                using (var reader = new StreamReader(localFile))
+                {
+                    // CRLF is first turned into LF so that both line endings split the same way. A
+                    // trailing newline leaves a final empty element, and on failure `lines` is left
+                    // as passed in.
+                    lines = reader.ReadToEnd().Replace(LineBreak, "\n").Split("\n".ToCharArray(), int.MaxValue);
+                    reader.Close();
+                }
                 return true;
             }
             catch
@@ -1044,9 +1052,11 @@ namespace ValtaVel.Utils
             try
             {
                 // FileMode.Create replaces any existing file.
-                var stream = new FileStream(localFile, FileMode.Create);
-                stream.Write(buffer, 0, buffer.Length);
-                stream.Close();
+                using (var stream = new FileStream(localFile, FileMode.Create))
+                {
+                    stream.Write(buffer, 0, buffer.Length);
+                    stream.Close();
+                }
                 return true;
             }
             catch
@@ -1061,9 +1071,11 @@ namespace ValtaVel.Utils
             {
                 // This overwrites any existing file and writes UTF-8 text without a byte-order
                 // mark.
-                var stream = new StreamWriter(localFile);
-                stream.Write(lines);
-                stream.Close();
+                using (var stream = new StreamWriter(localFile))
+                {
+                    stream.Write(lines);
+                    stream.Close();
+                }
                 return true;
             }
             catch

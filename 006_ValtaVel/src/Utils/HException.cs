@@ -97,7 +97,7 @@ namespace ValtaVel.Utils
         /// <returns>异常信息字符串</returns>
         public static string FormatExceptions(Exception e)
         {
-            string info = string.Format("##### {0:yyyy-MM-dd hh:mm:ss} - {1} #####\r\n", DateTime.Now, Environment.OSVersion);
+            string info = string.Format("##### {0:yyyy-MM-dd HH:mm:ss} - {1} #####\r\n", DateTime.Now, Environment.OSVersion);
             // Walks the InnerException chain from the outermost exception inward and adds one
             // block per exception under a single header line.
             for (Exception o = e; o.IsNotNull(); o = o.InnerException) { info += FormatException(o); }
@@ -120,7 +120,7 @@ namespace ValtaVel.Utils
                 StackFrame frame = stackTrace.GetFrame(n);
                 MemberInfo method = frame.GetMethod();
                 exception += "   " + method.DeclaringType.Namespace + "." + method.DeclaringType.Name + ": " + method.ToString();
-                if (frame.GetFileName() != string.Empty)
+                if (!string.IsNullOrEmpty(frame.GetFileName()))
                 {
                     exception += " in " + frame.GetFileName() + ":" + frame.GetFileLineNumber();
                 }

@@ -53,6 +53,8 @@ namespace ValtaVel.Utils
         public Scheduler()
         {
             _timer = new Timer();
+            // One Elapsed per arming: SetTimer arms the next one after the handlers return.
+            _timer.AutoReset = false;
             _timer.Elapsed += new ElapsedEventHandler(_timer_Elapsed);
         }
 
@@ -63,8 +65,8 @@ namespace ValtaVel.Utils
         /// <param name="e">The <see cref="T:System.Timers.ElapsedEventArgs"/> instance containing the event data.</param>
         private void _timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            // Handlers run on a thread-pool thread, and the timer keeps running while they do; a
-            // slow handler can overlap the next Elapsed.
+            // Handlers run on a thread-pool thread; the timer is not re-armed until they return, so
+            // a slow handler delays the next firing rather than overlapping it.
             if (this.SchedulerFired.IsNotNull() && !_isShort)
             {
                 SchedulerFired(this, e);

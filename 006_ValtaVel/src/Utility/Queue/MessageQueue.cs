@@ -60,7 +60,7 @@ namespace ValtaVel.Utility.Queue
             else
             {
                 _queue = System.Messaging.MessageQueue.Create(queuePath);
-                _queue.SetPermissions("Everyone",MessageQueueAccessRights.FullControl);
+                _queue.SetPermissions("Everyone",MessageQueueAccessRights.WriteMessage);
             }
             
             _timeout = TimeSpan.FromSeconds(Convert.ToDouble(timeoutSeconds));

@@ -61,7 +61,9 @@ namespace ValtaVel.Utility.Service
                             value = parameters[i].SerializeJson();
                         }
 
-                        // Pairs follow parameter order, for example userid=5&groupid=7.
+                        // Pairs follow parameter order, for example userid=5&groupid=7; each value is
+                        // URL-encoded as the form body needs.
+                        value = System.Net.WebUtility.UrlEncode(value);
                         if (i == 0)
                         {
                             helper.PostData = parameterInfos[i].Name + "=" + value;

@@ -109,10 +109,10 @@ namespace ValtaVel.Utility.Web
                 if (pmtStr.IsNotNullAndEmpty())
                 {
                     Utils.Function.WriteDebugLog(string.Format("用户{0}权限字符{1}", userInfo.UserId, pmtStr));
-                    // Looks for "power|scope|digit|1" anywhere in the string. For power 205 and
-                    // "205|3|0|1", group 1 is "3", so pageScope becomes 3. A last field other than
-                    // 1 fails the match.
-                    Match m = Regex.Match(pmtStr, power + @"\|(\d{1,2})\|\d{1}\|1");
+                    // Looks for "power|scope|digit|1" anywhere in the string, the power not preceded
+                    // by a digit (so "1205|..." is not 205). For power 205 and "205|3|0|1", group 1
+                    // is "3", so pageScope becomes 3. A last field other than 1 fails the match.
+                    Match m = Regex.Match(pmtStr, @"(?<!\d)" + power + @"\|(\d{1,2})\|\d{1}\|1");
                     if (m.Success)
                     {
                         pageScope = Convert.ToInt32(m.Groups[1].Value);
@@ -371,7 +371,9 @@ namespace ValtaVel.Utility.Web
         /// </summary>
         public string GetIPAddress()
         {
-            string _UserIP = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"];
+            // The forwarded header counts only when the request came through a proxy (see
+            // Function.IsFromProxy); a client could send any value in it.
+            string _UserIP = Utils.Function.IsFromProxy() ? HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] : null;
             if (_UserIP.IsNotNullAndEmpty())
             {
                 // A forwarded value with no dot is discarded, so IPv6 and other non-dotted forms

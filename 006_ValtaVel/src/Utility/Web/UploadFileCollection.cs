@@ -352,7 +352,7 @@ namespace ValtaVel.Utility.Web
                     if(!CheckUploadFile(file.FileType,_filetype))
                     {
                         OnUpload(UploadResult.ExtentionIsNotAllowed, key, file, null);
-                        return;
+                        continue;
                     }
                     // One server is picked at random for each file, and UrlPath records which one.
                     file.UrlPath = _svrPath[_rand.Next(_svrPath.Length)];
@@ -436,7 +436,7 @@ namespace ValtaVel.Utility.Web
                     if(!CheckUploadFile(file.FileType,_imagetype))
                     {
                         OnUpload(UploadResult.ExtentionIsNotAllowed, key, file, null);
-                        return;
+                        continue;
                     }
                     file.UrlPath = _svrPath[_rand.Next(_svrPath.Length)];
                     file.NewFileName = GenerateName() + file.FileType;
