@@ -188,6 +188,26 @@ namespace ZenlaLia.Tests
         }
 
         [Fact]
+        public void BuyingItemCodes_MadeTogether_Differ()
+        {
+            var items = new BuyingItemBusinessFactory().CreateBuyingItemBusiness();
+            string[] codes = Enumerable.Range(0, 100).Select(i => items.GenerateBuyingItemCode()).ToArray();
+            Assert.All(codes, c => Assert.Equal(18, c.Length));
+            Assert.True(codes.Distinct().Count() > 50);
+        }
+
+        [Fact]
+        public void ProductTypeId_TakesTheLastFreeSuffix_ThenIsRefused()
+        {
+            var types = new ProductTypeBusinessFactory().CreateProductTypeBusiness();
+            foreach (int n in Enumerable.Range(0, 99).Where(n => n != 42))
+                types.Insert(new ProductType { Id = 700 + n, ParentID = 7, Name = "t" + n });
+            Assert.Equal(742, types.GenerateId(7));
+            types.Insert(new ProductType { Id = 742, ParentID = 7, Name = "t42" });
+            Assert.Throws<BusinessException>(() => types.GenerateId(7));
+        }
+
+        [Fact]
         public void PurchaseRequestBoard_QueriesReturnWhatTheirNamesSay()
         {
             var board = new BuyingRequestBusinessFactory().CreateBuyingRequestBusiness();

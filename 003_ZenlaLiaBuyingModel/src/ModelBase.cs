@@ -14,14 +14,14 @@ namespace ZenlaLia.Buying.Model
 		public abstract override int GetHashCode();
 
 		/// <summary>
-		/// Equal only for the same runtime type, and then when MatchingIds holds or the field hash
-		/// codes agree.
+		/// Equal only for the same runtime type, and then when MatchingIds holds or, for two
+		/// unsaved records (neither has an Id), the field hash codes agree.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
 			return (obj!=null) && (obj.GetType()==this.GetType())
 				&& (this.MatchingIds((ModelBase<T>)obj) ||
-				this.MatchingHashCodes(obj));
+				Equals(Id, default(T)) && Equals(((ModelBase<T>)obj).Id, default(T)) && this.MatchingHashCodes(obj));
 		}
 
 		protected virtual bool MatchingHashCodes(object obj)

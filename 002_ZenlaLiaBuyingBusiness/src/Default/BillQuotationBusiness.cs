@@ -247,10 +247,9 @@ namespace ZenlaLia.Buying.Business.Default
         /// </param>
         public IList<BillQuotation> GetAllBillQuotationByPage(Hashtable table, PageStructure page)
         {
-            // The paging keys are added to the caller's table, and a table that already holds them
-            // makes Add throw.
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            // The paging keys are set in the caller's table, over any it already holds.
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return QueryForList("BillQuotation.BillQuotation_GetByPage", table, page);
         }
         #endregion

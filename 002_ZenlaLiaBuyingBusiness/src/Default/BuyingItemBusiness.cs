@@ -18,6 +18,9 @@ namespace ZenlaLia.Buying.Business.Default
     /// </summary>
     public class BuyingItemBusiness : BusinessBase<BuyingItem, string>, IBuyingItemBusiness
     {
+        // One generator for every call, so codes made in the same moment draw different values.
+        private static readonly Random Rand = new Random();
+
         /// <summary>
         /// The code is the local time to hundredths of a second (16 digits), then one digit, then
         /// one character, giving 18 characters. For example, 2-digit parts "2024010112000012" + "3"
@@ -26,17 +29,16 @@ namespace ZenlaLia.Buying.Business.Default
         public string GenerateBuyingItemCode()
         {
             string buyingItemCode = null;
-            // The time is read once so that the timestamp and both random seeds agree.
             DateTime now = DateTime.Now;
             buyingItemCode += now.ToString("yyyyMMddHHmmssff");
-            // Next(0, 9) excludes 9, so this digit is always 0 to 8.
-            buyingItemCode += new Random(now.Millisecond).Next(0, 9);
-            string str = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
-            // Both Random objects use the same millisecond seed, so the digit and the character
-            // are tied to each other and to the time. Two calls in the same hundredth of a second
-            // give the same code. Next excludes the top, so the last character of the string is
-            // never picked.
-            buyingItemCode += str[new Random(now.Millisecond).Next(0, str.Length - 1)];
+            // The shared generator is locked, as Random is not safe across threads. Next excludes
+            // its top, so Next(0, 10) gives 0 to 9 and the character can be any of the string's.
+            lock (Rand)
+            {
+                buyingItemCode += Rand.Next(0, 10);
+                string str = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
+                buyingItemCode += str[Rand.Next(0, str.Length)];
+            }
             return buyingItemCode;
         }
         #region GetById
@@ -167,10 +169,9 @@ namespace ZenlaLia.Buying.Business.Default
         /// </param>
         public IList<BuyingItem> GetAllBuyingItemByPage(Hashtable table, PageStructure page)
         {
-            // The caller's table receives the paging keys. A second Add of the same key throws
-            // ArgumentException.
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            // The caller's table receives the paging keys, set over any it already holds.
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return QueryForList("BuyingItem.BuyingItem_GetByPage", table, page);
         }
         #endregion

@@ -202,10 +202,10 @@ namespace ZenlaLia.Buying.Business.Default
 
         public IList<BuyingItemCount> GetAllBuyingItemCountByPage(Hashtable table,PageStructure page)
         {
-            // Adds paging keys to the caller's table. Hashtable.Add throws if they are already
-            // present, and page must not be null.
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            // Sets the paging keys in the caller's table, over any already present, and page must
+            // not be null.
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return this.QueryForList("BuyingItemCount.BuyingItemCount_GetByPage", table, page);
         }
     }

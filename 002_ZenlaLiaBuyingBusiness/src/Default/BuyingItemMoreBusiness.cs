@@ -192,10 +192,10 @@ namespace ZenlaLia.Buying.Business.Default
         /// </param>
 		public IList<BuyingItemMore> GetAllBuyingItemMoreByPage(Hashtable table, PageStructure page)
 		{
-			// Hashtable.Add throws if "currpage" or "pagesize" is already present, so a caller's
-			// table cannot be reused for a second call. The caller's table is changed in place.
-			table.Add("currpage", page.CurrPage);
-			table.Add("pagesize", page.PageSize);
+			// "currpage" and "pagesize" are set over any already present, so a caller's table can be
+			// reused for a second call. The caller's table is changed in place.
+			table["currpage"] = page.CurrPage;
+			table["pagesize"] = page.PageSize;
 			return QueryForList("BuyingItemMore.BuyingItemMore_GetByPage", table, page);
 		}
 		#endregion

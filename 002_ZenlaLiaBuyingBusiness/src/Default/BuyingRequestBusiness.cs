@@ -122,13 +122,12 @@ namespace ZenlaLia.Buying.Business.Default
             return QueryForList("BuyingRequest.BuyingRequest_GetAll", objQuery, page);
         }
         /// <summary>
-        /// Adds currpage and pagesize to the caller's table. Hashtable.Add throws if either key is
-        /// already present.
+        /// Sets currpage and pagesize in the caller's table, over any already present.
         /// </summary>
         public IList<BuyingRequest> GetByPage(Hashtable table, PageStructure ps)
         {
-            table.Add("currpage", ps.CurrPage);
-            table.Add("pagesize", ps.PageSize);
+            table["currpage"] = ps.CurrPage;
+            table["pagesize"] = ps.PageSize;
             return this.QueryForList("BuyingRequest.BuyingRequest_GetByPage", table, ps);
         }
 
@@ -140,8 +139,8 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns></returns>
         public IList<BuyingRequest> GetByPageByOrder(Hashtable table, PageStructure ps)
         {
-            table.Add("currpage", ps.CurrPage);
-            table.Add("pagesize", ps.PageSize);
+            table["currpage"] = ps.CurrPage;
+            table["pagesize"] = ps.PageSize;
             // Same parameter rule as GetByPage. Only the mapped statement differs.
             return this.QueryForList("BuyingRequest.BuyingRequest_GetByPageByOrder", table, ps);
         }

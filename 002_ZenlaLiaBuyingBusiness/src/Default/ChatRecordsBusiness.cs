@@ -168,10 +168,10 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns>Return a list of ChatRecords</returns>
         public IList<ChatRecords> GetAllChatRecordsByPage(Hashtable table, PageStructure page)
         {
-            // Add throws if the keys already exist, so a fresh table is needed on each call. The
+            // The keys are set over any already there, so a table can be passed on each call. The
             // caller's table is changed.
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return this.QueryForList("ChatRecords.ChatRecords_GetByPage", table, page);
         }
 

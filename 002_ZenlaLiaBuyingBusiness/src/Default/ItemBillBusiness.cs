@@ -243,14 +243,14 @@ namespace ZenlaLia.Buying.Business.Default
         #endregion
 
         /// <summary>
-        /// This adds paging keys to the caller's table, so it changes that table. Hashtable.Add
-        /// throws if "currpage" or "pagesize" is already present, so the same table cannot be
-        /// passed twice. page must not be null.
+        /// This sets paging keys in the caller's table, so it changes that table; "currpage" and
+        /// "pagesize" already present are replaced, so the same table can be passed twice. page
+        /// must not be null.
         /// </summary>
         public IList<ItemBill> GetAllItemBillByPage(Hashtable table,PageStructure page)
         {
-          table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+          table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return this.QueryForList("ItemBill.ItemBill_GetByPage", table, page);
         }
     }

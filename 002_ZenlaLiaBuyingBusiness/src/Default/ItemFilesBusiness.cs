@@ -171,13 +171,13 @@ namespace ZenlaLia.Buying.Business.Default
         #endregion
 
         /// <summary>
-        /// This writes "currpage" and "pagesize" into the caller's table. Hashtable.Add throws if
-        /// either key already exists, and page must not be null.
+        /// This writes "currpage" and "pagesize" into the caller's table, over any already there,
+        /// and page must not be null.
         /// </summary>
         public IList<ItemFiles> GetAllItemFilesByPage(Hashtable table, PageStructure page)
         {
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return this.QueryForList("ItemFiles.ItemFiles_GetByPage", table, page);
         }
     }

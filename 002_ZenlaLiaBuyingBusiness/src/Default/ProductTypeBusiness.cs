@@ -11,6 +11,8 @@ namespace ZenlaLia.Buying.Business.Default
     /// </summary>
     public class ProductTypeBusiness : BusinessBase<ProductType, int>, IProductTypeBusiness
     {
+        private static readonly Random Rand = new Random();
+
         /// <summary>
         /// Builds a child id by appending two digits to the parent id. For example, pid 12 with a
         /// roll of 5 gives 1205, and with a roll of 37 gives 1237. Top-level ids (pid 0) fall in
@@ -19,27 +21,30 @@ namespace ZenlaLia.Buying.Business.Default
         public int GenerateId(int pid)
         {
             int iD;
-            if (pid == 0)
+            // A collision draws again from the shared generator; after 1000 draws that all collide,
+            // every suffix for this parent is taken to be used, and BusinessException says so.
+            for (int tries = 0; tries < 1000; tries++)
             {
-                // Random.Next excludes its upper bound, so a top-level id ranges from 10 to 98 and
-                // always has two digits.
-                iD = new Random().Next(10, 99);
-            }
-            else
-            {
-                // Values below 10 are zero-padded so that every child adds exactly two digits. The
-                // upper bound excludes 99.
-                iD = new Random().Next(0, 99);
-                // Joining digits as text can overflow int for deep parent ids, in which case
-                // Convert.ToInt32 throws.
-                iD = iD < 10 ? Convert.ToInt32(pid + "0" + iD) : Convert.ToInt32(pid.ToString() + iD);
+                if (pid == 0)
+                {
+                    // Random.Next excludes its upper bound, so a top-level id ranges from 10 to 98
+                    // and always has two digits.
+                    lock (Rand) iD = Rand.Next(10, 99);
+                }
+                else
+                {
+                    // Values below 10 are zero-padded so that every child adds exactly two digits.
+                    // The upper bound excludes 99.
+                    lock (Rand) iD = Rand.Next(0, 99);
+                    // Joining digits as text can overflow int for deep parent ids, in which case
+                    // Convert.ToInt32 throws.
+                    iD = iD < 10 ? Convert.ToInt32(pid + "0" + iD) : Convert.ToInt32(pid.ToString() + iD);
 
+                }
+                if (GetById(iD) == null)
+                    return iD;
             }
-            // The method retries on a collision by recursing. If every suffix for this parent is
-            // already taken, it never returns.
-            if (GetById(iD) != null)
-                return GenerateId(pid);
-            return iD;
+            throw new ValtaVel.Utils.BusinessException("ProductType_Ids_Used_Up");
         }
         #region GetById
         /// <summary>

@@ -202,13 +202,13 @@ namespace ZenlaLia.Buying.Business.Default
         #endregion
 
         /// <summary>
-        /// This mutates the caller's table by adding "currpage" and "pagesize". Hashtable.Add
-        /// throws if either key already exists, and page must not be null.
+        /// This mutates the caller's table by setting "currpage" and "pagesize", over any already
+        /// there, and page must not be null.
         /// </summary>
         public IList<QuotationAll> GetAllQuotationAllByPage(Hashtable table,PageStructure page)
         {
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return this.QueryForList("QuotationAll.QuotationAll_GetByPage", table, page);
         }
     }

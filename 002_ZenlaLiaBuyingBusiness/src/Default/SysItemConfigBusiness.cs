@@ -140,10 +140,10 @@ namespace ZenlaLia.Buying.Business.Default
         /// </param>
         public IList<SysItemConfig> GetAllSysItemConfigByPage(Hashtable table, PageStructure page)
         {
-            // The table is changed in place; Add throws if these paging keys already exist, so the
-            // same table cannot be passed twice.
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            // The table is changed in place; the paging keys are set, so the same table can be
+            // passed again for another page.
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             return QueryForList("SysItemConfig.SysItemConfig_GetByPage", table, page);
         }
         #endregion

@@ -211,11 +211,10 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns>Return a list of UserItem</returns>
         public IList<UserItem> GetAllUserItemByPage(Hashtable table, PageStructure page)
         {
-            // Hashtable.Add throws ArgumentException if the caller's table already holds currpage
-            // or pagesize, so the same table cannot be passed twice. The caller's table is also
-            // changed.
-            table.Add("currpage", page.CurrPage);
-            table.Add("pagesize", page.PageSize);
+            // currpage and pagesize are set over any the caller's table already holds, so the same
+            // table can be passed twice. The caller's table is also changed.
+            table["currpage"] = page.CurrPage;
+            table["pagesize"] = page.PageSize;
             // The page values go both into the parameters and as the page argument.
             return this.QueryForList("UserItem.UserItem_GetByPage", table, page);
         }
