@@ -70,7 +70,8 @@ namespace ZenlaLia.Tests
         public void Jpeg_IsSavedWithItsWatermark_OrAsThumbnailInTheSizeItsModeGives(string mode, int width, int height, string top, string mark)
         {
             Color blue = ColorTranslator.FromHtml("#2040C0");
-            string[] lines = Upload("mode=" + mode + "&w=100&h=100", ("photo.jpg", Jpeg(blue)));
+            // Two in one post: the second is marked as the first was.
+            string[] lines = Upload("mode=" + mode + "&w=100&h=100", ("photo.jpg", Jpeg(blue)), ("photo2.jpg", Jpeg(blue)));
             Assert.All(lines, line => Assert.StartsWith("1|image/", line));
             using (var saved = new Bitmap(Saved(lines.Last())))
             {
