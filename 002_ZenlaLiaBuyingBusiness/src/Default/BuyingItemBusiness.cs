@@ -18,9 +18,6 @@ namespace ZenlaLia.Buying.Business.Default
     /// </summary>
     public class BuyingItemBusiness : BusinessBase<BuyingItem, string>, IBuyingItemBusiness
     {
-        // One generator for every call, so codes made in the same moment draw different values.
-        private static readonly Random Rand = new Random();
-
         /// <summary>
         /// The code is the local time to hundredths of a second (16 digits), then one digit, then
         /// one character, giving 18 characters. For example, 2-digit parts "2024010112000012" + "3"
@@ -31,14 +28,13 @@ namespace ZenlaLia.Buying.Business.Default
             string buyingItemCode = null;
             DateTime now = DateTime.Now;
             buyingItemCode += now.ToString("yyyyMMddHHmmssff");
-            // The shared generator is locked, as Random is not safe across threads. Next excludes
-            // its top, so Next(0, 10) gives 0 to 9 and the character can be any of the string's.
-            lock (Rand)
-            {
-                buyingItemCode += Rand.Next(0, 10);
-                string str = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
-                buyingItemCode += str[Rand.Next(0, str.Length)];
-            }
+            // Seeded from a new Guid, as Function.RandomAlphaNumString does, so codes made in the
+            // same moment draw different values. Next excludes its top, so Next(0, 10) gives 0 to
+            // 9 and the character can be any of the string's.
+            var rand = new Random(Guid.NewGuid().GetHashCode());
+            buyingItemCode += rand.Next(0, 10);
+            string str = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
+            buyingItemCode += str[rand.Next(0, str.Length)];
             return buyingItemCode;
         }
         #region GetById

@@ -13,8 +13,6 @@ namespace ZenlaLia.Buying.Business.Default
     /// </summary>
     public class ConfigKeyBusiness : BusinessBase<ConfigKey, Int32>, IConfigKeyBusiness
     {
-        private static readonly Random Rand = new Random();
-
         #region IConfigKeyBusiness 成员
 
         /// <summary>
@@ -26,11 +24,10 @@ namespace ZenlaLia.Buying.Business.Default
             // A pid of 0 is replaced by 90 before the suffix is appended.
             if (pid == 0)
                 pid = 90;
-            // One shared Random, locked as it is not safe across threads, so calls made close
-            // together draw different values.
+            // Seeded from a new Guid, so calls made close together draw different values.
+            Random r = new Random(Guid.NewGuid().GetHashCode());
             // Next(0, 99) yields 0 to 98, so 99 never appears as a suffix.
-            int num;
-            lock (Rand) num = Rand.Next(0, 99);
+            int num = r.Next(0, 99);
             // Single-digit suffixes are padded to two digits. With pid 12, num 5 gives 1205 and
             // num 47 gives 1247.
             if (num < 10)

@@ -11,8 +11,6 @@ namespace ZenlaLia.Buying.Business.Default
     /// </summary>
     public class ProductTypeBusiness : BusinessBase<ProductType, int>, IProductTypeBusiness
     {
-        private static readonly Random Rand = new Random();
-
         /// <summary>
         /// Builds a child id by appending two digits to the parent id. For example, pid 12 with a
         /// roll of 5 gives 1205, and with a roll of 37 gives 1237. Top-level ids (pid 0) fall in
@@ -21,21 +19,23 @@ namespace ZenlaLia.Buying.Business.Default
         public int GenerateId(int pid)
         {
             int iD;
-            // A collision draws again from the shared generator; after 1000 draws that all collide,
-            // every suffix for this parent is taken to be used, and BusinessException says so.
+            // Seeded from a new Guid, so each draw below is a fresh value. A collision draws again;
+            // after 1000 draws that all collide, every suffix for this parent is taken to be used,
+            // and BusinessException says so.
+            var rand = new Random(Guid.NewGuid().GetHashCode());
             for (int tries = 0; tries < 1000; tries++)
             {
                 if (pid == 0)
                 {
                     // Random.Next excludes its upper bound, so a top-level id ranges from 10 to 98
                     // and always has two digits.
-                    lock (Rand) iD = Rand.Next(10, 99);
+                    iD = rand.Next(10, 99);
                 }
                 else
                 {
                     // Values below 10 are zero-padded so that every child adds exactly two digits.
                     // The upper bound excludes 99.
-                    lock (Rand) iD = Rand.Next(0, 99);
+                    iD = rand.Next(0, 99);
                     // Joining digits as text can overflow int for deep parent ids, in which case
                     // Convert.ToInt32 throws.
                     iD = iD < 10 ? Convert.ToInt32(pid + "0" + iD) : Convert.ToInt32(pid.ToString() + iD);
