@@ -1,19 +1,19 @@
 #!/usr/bin/env bash
 # Starts a web app on 127.0.0.1 under nginx + fastcgi-mono-server4 and prints its URL.
-#   bash scripts/start.sh 005 [port]    ZenlaLia_Buying (default port 8005)
-#   bash scripts/start.sh 001 [port]    OAWeb (default port 8001)
+#   bash scripts/start.sh ZenlaLia_Buying [port]    (default port 8005)
+#   bash scripts/start.sh OAWeb [port]              (default port 8001)
 # It builds the app, lays out its site in run/<app>/site (pages, Web.config, images, bin/), creates the
 # database from the shipped schema when there is none, runs both servers from the site folder (relative
 # paths in settings, e.g. UploadPath, resolve there) and stops them when it is stopped.
 set -euo pipefail
 root="$(cd "$(dirname "$0")/.." && pwd)"
-app="${1:-005}"
-port="${2:-80${app:1}}"
+app="${1:-ZenlaLia_Buying}"
 case "$app" in
-  005) proj="$root/005_ZenlaLiaBuying/ZenlaLia_Buying.csproj"; index=Index.aspx ;;
-  001) proj="$root/001_OAWeb/OAWeb.csproj"; index=Default.aspx ;;
-  *) echo "usage: $0 005|001 [port]" >&2; exit 2 ;;
+  ZenlaLia_Buying) index=Index.aspx; port="${2:-8005}" ;;
+  OAWeb) index=Default.aspx; port="${2:-8001}" ;;
+  *) echo "usage: $0 ZenlaLia_Buying|OAWeb [port]" >&2; exit 2 ;;
 esac
+proj="$root/$app/$app.csproj"
 src="$(dirname "$proj")/src"
 run="$root/run/$app-$port"
 site="$run/site"
@@ -23,7 +23,7 @@ mkdir -p "$site/bin" "$site/App_Data" "$run/tmp"
 dotnet build "$proj" -nologo -v q > "$run/build.log" || { cat "$run/build.log" >&2; exit 1; }
 (cd "$src" && find . \( -name '*.aspx' -o -name '*.ashx' -o -name '*.asax' -o -name 'Web.config' -o -name '*.png' \) -exec cp --parents {} "$site" \;)
 cp -r "$(dirname "$proj")/bin/Debug/." "$site/bin/"
-if [ "$app" = 005 ]; then
+if [ "$app" = ZenlaLia_Buying ]; then
   # Stand-ins (stubs/): the sign-in page, and the permission service on 127.0.0.1:$((port + 2000)).
   dotnet build "$root/stubs/PermissionService/PermissionService.csproj" -nologo -v q >> "$run/build.log" || { cat "$run/build.log" >&2; exit 1; }
   mkdir -p "$site/SignIn" && cp "$root/stubs/SignIn/Login.aspx" "$site/SignIn/"
@@ -71,7 +71,7 @@ fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi > "$run
 pids+=($!)
 nginx -c "$run/nginx.conf" &
 pids+=($!)
-if [ "$app" = 005 ]; then
+if [ "$app" = ZenlaLia_Buying ]; then
   mono "$root/stubs/PermissionService/bin/Debug/PermissionService.exe" $((port + 2000)) > "$run/permission.log" 2>&1 &
   pids+=($!)
 fi

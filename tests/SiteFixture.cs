@@ -21,7 +21,7 @@ namespace ZenlaLia.Tests
         public string Url { get; private set; }
         public string SitePath { get; private set; }
 
-        public SiteFixture() : this("005", 18005) { }
+        public SiteFixture() : this("ZenlaLia_Buying", 18005) { }
 
         protected SiteFixture(string app, int port)
         {
@@ -104,7 +104,7 @@ namespace ZenlaLia.Tests
 
     public class OAWebFixture : SiteFixture
     {
-        public OAWebFixture() : base("001", 18001) { }
+        public OAWebFixture() : base("OAWeb", 18001) { }
     }
 
     [CollectionDefinition("Site")]
