@@ -10,7 +10,7 @@ using ValtaVel.Utils;
 namespace OA.Business
 {
     /// <summary>
-    /// Reads go through SliveConn and writes and transactions through MainConn, so a read right
+    /// Reads go through SlaveConn and writes and transactions through MainConn, so a read right
     /// after a write may not see it.
     /// </summary>
     public abstract class BusinessBase<T, TKey> : IBusinessBase<T, TKey> where T : class
@@ -24,7 +24,7 @@ namespace OA.Business
         /// The session every query method reads from; a null session gives BusinessException before
         /// any statement runs.
         /// </summary>
-        protected IDataSession SliveConn;
+        protected IDataSession SlaveConn;
         /// <summary>
         /// Set only when BeginTransaction actually opens one, and never cleared by commit or
         /// rollback.
@@ -40,7 +40,7 @@ namespace OA.Business
         protected BusinessBase()
         {
             MainConn = SessionManager.Instance.CreateSession(SessionTypes.DefaultMaster);
-            SliveConn = SessionManager.Instance.CreateSession(SessionTypes.DefaultSlave);
+            SlaveConn = SessionManager.Instance.CreateSession(SessionTypes.DefaultSlave);
         }
 
         public virtual T GetById(string field, TKey id)
@@ -58,18 +58,18 @@ namespace OA.Business
         {
             // A null session is reported as BusinessException with this key rather than as a
             // NullReferenceException.
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForObject<T>(query);
+            return SlaveConn.QueryForObject<T>(query);
         }
 
         public virtual T QueryForObject(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForObject<T>(field, entity);
+            return SlaveConn.QueryForObject<T>(field, entity);
         }
 
         public virtual List<T> QueryForList(string query)
@@ -88,12 +88,12 @@ namespace OA.Business
 
         public virtual List<TClass> QueryForList<TClass>(string query, PageStructure page) where TClass : class
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
             // A null page is passed straight through; the unpaged overloads rely on it meaning no
             // paging.
-            return SliveConn.QueryForList<TClass>(query, page);
+            return SlaveConn.QueryForList<TClass>(query, page);
         }
 
         public virtual List<T> QueryForList(string field, object entity)
@@ -108,10 +108,10 @@ namespace OA.Business
 
         public virtual List<TClass> QueryForList<TClass>(string field, object entity, PageStructure page) where TClass : class
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForList<TClass>(field, entity, page);
+            return SlaveConn.QueryForList<TClass>(field, entity, page);
         }
 
         /// <summary>
@@ -134,8 +134,8 @@ namespace OA.Business
         /// <returns></returns>
         public List<TValue> QueryForUnique<TValue>(string query, PageStructure page)
         {
-            // This overload has no null check on SliveConn, unlike the other query methods.
-            return SliveConn.QueryForUnique<TValue>(query, page);
+            // This overload has no null check on SlaveConn, unlike the other query methods.
+            return SlaveConn.QueryForUnique<TValue>(query, page);
         }
 
         /// <summary>
@@ -159,10 +159,10 @@ namespace OA.Business
         /// <returns></returns>
         public List<TValue> QueryForUnique<TValue>(string field, object entity, PageStructure page)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForUnique<TValue>(field, entity, page);
+            return SlaveConn.QueryForUnique<TValue>(field, entity, page);
         }
 
         /// <summary>
@@ -173,10 +173,10 @@ namespace OA.Business
         /// <returns></returns>
         public virtual DataSet QueryForDataSet(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForDataSet(field, entity);
+            return SlaveConn.QueryForDataSet(field, entity);
         }
 
         /// <summary>
@@ -186,10 +186,10 @@ namespace OA.Business
         /// <returns></returns>
         public virtual DataSet QueryForDataSet(string query)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForDataSet(query);
+            return SlaveConn.QueryForDataSet(query);
         }
 
         /// <summary>
@@ -200,11 +200,11 @@ namespace OA.Business
         /// <returns></returns>
         public MapResult QueryForMap(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
             // The session method is spelled QueryFormMap; both QueryForMap overloads map to it.
-            return SliveConn.QueryFormMap(field, entity);
+            return SlaveConn.QueryFormMap(field, entity);
         }
 
         /// <summary>
@@ -214,26 +214,26 @@ namespace OA.Business
         /// <returns></returns>
         public MapResult QueryForMap(string query)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryFormMap(query);
+            return SlaveConn.QueryFormMap(query);
         }
 
         public virtual object QueryForScalar(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForScalar(field, entity);
+            return SlaveConn.QueryForScalar(field, entity);
         }
 
         public virtual object QueryForScalar(string query)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryForScalar(query);
+            return SlaveConn.QueryForScalar(query);
         }
 
         /// <summary>
