@@ -9,8 +9,7 @@ using System.Text.RegularExpressions;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 
-namespace ZenlaLia.
-Public.Control
+namespace ZenlaLia.Public.Control
 {
     /// <summary>
     /// 分页控件，负责数据分页导航的显示
