@@ -15,7 +15,7 @@ namespace ZenlaLia_Buying
         }
 
         private UserInfo userInfo;
-        public UserInfo EserInfo
+        public UserInfo UserInfo
         {
             get { return userInfo; }
             set { userInfo = value; }
