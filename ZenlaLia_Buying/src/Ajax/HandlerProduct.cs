@@ -14,7 +14,7 @@ namespace ZenlaLia_Buying.Ajax
         private IProductBusiness ProBll = new ProductBusinessFactory().CreateProductBusiness();
         private Hashtable hashtable = new Hashtable();
 
-        private IList<Product> _produts = new List<Product>();
+        private IList<Product> _products = new List<Product>();
         /// <summary>
         /// 
         /// </summary>
@@ -27,14 +27,13 @@ namespace ZenlaLia_Buying.Ajax
                 int cateId = QueryParamInt32("cateId");
                 hashtable.Add(Em_Product.subcateId, cateId);
                 hashtable.Add(Em_Product.TopNum, 8);
-                _produts = ProBll.GetRecords(hashtable);
-                foreach (Product item in _produts)
+                _products = ProBll.GetRecords(hashtable);
+                foreach (Product item in _products)
                 {
                     item.main_param = "";
                     item.detail_param = "";
                 }
-                string s= Json.ToJson<Product>(_produts);
-                context.Response.Write(s);
+                context.Response.Write(Json.ToJson<Product>(_products));
             }
 
         }
