@@ -46,7 +46,7 @@ namespace ZenlaLia_Buying
         /// </summary>
         private void CheckData3()
         {
-            product.pro_Pic = FormParam("pro_Pic", ""); ;
+            product.pro_Pic = FormParam("pro_Pic", "");
             //主要参数
             string main_pic = FormParam("pics", "");
             hashtable.Clear();
@@ -62,7 +62,7 @@ namespace ZenlaLia_Buying
             product.manuId = FormParamInt32("manuId", 0);
             product.proCate = FormParam("type", "");
             product.brand = FormParam("brand", "");
-            product.price_Indication = FormParam("price_Indication", "") ;
+            product.price_Indication = FormParam("price_Indication", "");
             ToPrice(product.price_Indication);
             product.quoted_Price = FormParam("quoted_Price", "");
             ToQuoPrice(product.quoted_Price); 
@@ -87,7 +87,7 @@ namespace ZenlaLia_Buying
             decimal _price = 0;
             if (indication.IndexOf("万") > 0)
             {
-                indication = indication.Replace("万", ""); ;
+                indication = indication.Replace("万", "");
                 if (decimal.TryParse(indication, out _price))
                 {
                     product.pro_Price = _price * 10000;
