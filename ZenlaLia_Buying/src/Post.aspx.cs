@@ -29,10 +29,10 @@ namespace ZenlaLia_Buying
         protected override void OnInit(EventArgs e)
         {
             base.OnInit(e);
-            CheckData4();//最终接收方式
+            ImportProductListing();//最终接收方式
         }
 
-        private void CheckData2()
+        private void ReadParamFields()
         {
             product.main_param = FormParam("main_param", "");
             product.detail_param = FormParam("detail_param", "");
@@ -44,7 +44,7 @@ namespace ZenlaLia_Buying
         /// <summary>
         /// 
         /// </summary>
-        private void CheckData3()
+        private void ReadPictureField()
         {
             product.pro_Pic = FormParam("pro_Pic", "");
             //主要参数
@@ -55,7 +55,7 @@ namespace ZenlaLia_Buying
         /// <summary>
         /// 法三，参数以参数key-value
         /// </summary>
-        private void CheckData()
+        private void ReadProductFields()
         {
             product.ProName = FormParam("name", "");
             product.subcateId = FormParamInt32("subcateId", 0);
@@ -123,7 +123,7 @@ namespace ZenlaLia_Buying
         /// <summary>
         /// 最终采用方式.传HTML
         /// </summary>
-        private void CheckData4()
+        private void ImportProductListing()
         {
             IList<Product> products = new List<Product>();
             string rpList = FormParam("prolist", "");
