@@ -21,7 +21,7 @@ namespace ZenlaLia.Public.Control
         private PageStructure pagestructure;//控件数据源
         private string pageMessageFormat;//分页信息的显示格式
         private string cpagequeryname;//当前页导航按钮请求参数的名字
-        private int Displaypage;//每次显示几个页码
+        private int displayPage;//每次显示几个页码
         private StringBuilder linkUrl;//用于分页的超链接链接的URL
         private string currentPageClassName;//当前页的样式名字
         private string pageNumberClassName;//页码按钮的样式名字
@@ -156,13 +156,13 @@ namespace ZenlaLia.Public.Control
                         else
                         {
                             //计算得到应该显示最大页的标识值：大于当前页能整除指定页码数的页码
-                            int maxVisablePage = PageStruct.CurrPage % DisplayPage == 0 ? PageStruct.CurrPage : 
+                            int maxVisiblePage = PageStruct.CurrPage % DisplayPage == 0 ? PageStruct.CurrPage : 
                                 PageStruct.CurrPage + (DisplayPage - PageStruct.CurrPage % DisplayPage);
                             //计算最小的页
-                            int minVisablePage = (maxVisablePage - DisplayPage + 1);
-                            stringBuilder.Append(createMoreButton((minVisablePage - 1).ToString()));
-                            render(stringBuilder, minVisablePage, maxVisablePage, PageStruct.CurrPage);
-                            stringBuilder.Append(createMoreButton((maxVisablePage + 1).ToString()));
+                            int minVisiblePage = (maxVisiblePage - DisplayPage + 1);
+                            stringBuilder.Append(createMoreButton((minVisiblePage - 1).ToString()));
+                            render(stringBuilder, minVisiblePage, maxVisiblePage, PageStruct.CurrPage);
+                            stringBuilder.Append(createMoreButton((maxVisiblePage + 1).ToString()));
                         }
                     }
                 }
@@ -705,10 +705,10 @@ namespace ZenlaLia.Public.Control
         [Description("每次要显示的页码数"), Bindable(true), Category("数据")]
         public int DisplayPage
         {
-            get { return Displaypage == 0 ? 5 : Displaypage; }
+            get { return displayPage == 0 ? 5 : displayPage; }
             set
             {
-                Displaypage = value;
+                displayPage = value;
                 ViewState["PageControlState_" + ID + "_DisplayPage"] = value;
             }
         }
