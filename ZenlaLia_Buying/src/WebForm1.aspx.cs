@@ -24,10 +24,10 @@ namespace ZenlaLia_Buying
             get { return _proCateBll; }
             set { _proCateBll = value; }
         }
-        protected IList<ProductCate> infoes = new List<ProductCate>();
+        protected IList<ProductCate> categories = new List<ProductCate>();
         protected void Page_Load(object sender, EventArgs e)
         {
-            infoes = ProCateBll.GetAllRecord();
+            categories = ProCateBll.GetAllRecord();
         }
         
     }
