@@ -8,7 +8,7 @@ namespace ZenlaLia_Buying
     /// The peer of Function.SyncCache: CacheView.ashx?DeleteItem=key removes that item from this
     /// site's cache.
     /// </summary>
-    public class CacheView : HandleBase
+    public class CacheView : HandlerBase
     {
         public override void ProcessRequest(HttpContext context)
         {
