@@ -203,8 +203,7 @@ namespace OA.Business
             if (SliveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            // The session method is spelled QueryFormMap; both QueryForMap overloads map to it.
-            return SliveConn.QueryFormMap(field, entity);
+            return SliveConn.QueryForMap(field, entity);
         }
 
         /// <summary>
@@ -217,7 +216,7 @@ namespace OA.Business
             if (SliveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SliveConn.QueryFormMap(query);
+            return SliveConn.QueryForMap(query);
         }
 
         public virtual object QueryForScalar(string field, object entity)

@@ -240,8 +240,7 @@ namespace ZenlaLia.Buying.Business
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            // The session method that returns a MapResult is spelled QueryFormMap.
-            return SliveConn.QueryFormMap(field, entity);
+            return SliveConn.QueryForMap(field, entity);
         }
 
         /// <summary>
@@ -254,7 +253,7 @@ namespace ZenlaLia.Buying.Business
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryFormMap(query);
+            return SliveConn.QueryForMap(query);
         }
 
         /// <summary>

@@ -49,8 +49,8 @@ namespace ValtaVel.Database
         public List<TValue> QueryForUnique<TValue>(string field, object entity, PageStructure page) { return Read<TValue>(field, null, entity, page, int.MaxValue, FirstColumn<TValue>); }
         public DataSet QueryForDataSet(string query) { return Run(null, query, null, Fill); }
         public DataSet QueryForDataSet(string field, object entity) { return Run(field, null, entity, Fill); }
-        public MapResult QueryFormMap(string query) { return Run(null, query, null, Map); }
-        public MapResult QueryFormMap(string field, object entity) { return Run(field, null, entity, Map); }
+        public MapResult QueryForMap(string query) { return Run(null, query, null, Map); }
+        public MapResult QueryForMap(string field, object entity) { return Run(field, null, entity, Map); }
         public object QueryForScalar(string query) { return Run(null, query, null, Scalar); }
         public object QueryForScalar(string field, object entity) { return Run(field, null, entity, Scalar); }
         public object Insert(string query) { return Run(null, query, null, Scalar); }

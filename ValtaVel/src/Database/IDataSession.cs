@@ -19,8 +19,8 @@ namespace ValtaVel.Database
         List<TValue> QueryForUnique<TValue>(string field, object entity, PageStructure page);
         DataSet QueryForDataSet(string query);
         DataSet QueryForDataSet(string field, object entity);
-        MapResult QueryFormMap(string query);
-        MapResult QueryFormMap(string field, object entity);
+        MapResult QueryForMap(string query);
+        MapResult QueryForMap(string field, object entity);
         object QueryForScalar(string query);
         object QueryForScalar(string field, object entity);
         object Insert(string query);
