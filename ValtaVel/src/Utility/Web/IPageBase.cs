@@ -257,9 +257,9 @@ namespace ValtaVel.Utility.Web
         /// 对象新旧值比较
         /// </summary>
         /// <typeparam name="T">类型</typeparam>
-        /// <param name="oldClas">旧对象</param>
-        /// <param name="newClas">新对象</param>
-        string CompareProperties<T>(T oldClas, T newClas) where T : class;
+        /// <param name="oldObject">旧对象</param>
+        /// <param name="newObject">新对象</param>
+        string CompareProperties<T>(T oldObject, T newObject) where T : class;
         #endregion
 
         #region 页面跳转

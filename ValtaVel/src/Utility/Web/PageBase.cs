@@ -277,9 +277,9 @@ namespace ValtaVel.Utility.Web
             return ParamsInfo.TryGetValue(param, out value) ? value : string.Empty;
         }
 
-        public string CompareProperties<T>(T oldClas, T newClas) where T : class
+        public string CompareProperties<T>(T oldObject, T newObject) where T : class
         {
-            return Function.CompareProperties(oldClas, newClas);
+            return Function.CompareProperties(oldObject, newObject);
         }
         #endregion
 

@@ -385,8 +385,8 @@ namespace ValtaVel.Utility.Web
                     // Spaces are removed first so entries split on ',' or ';' compare without
                     // padding.
                     _UserIP = _UserIP.Replace(" ", "");
-                    string[] temparyip = _UserIP.Split(new Char[] { ',', ';' });
-                    foreach (string IPstr in temparyip)
+                    string[] ips = _UserIP.Split(new Char[] { ',', ';' });
+                    foreach (string IPstr in ips)
                     {
                         if (Utils.Function.IsIP(IPstr) && IPstr.Substring(0, 3) != "10." && IPstr.Substring(0, 7) != "172.16." && IPstr.Substring(0, 7) != "192.168")
                         {

@@ -639,7 +639,7 @@ namespace ValtaVel.Utility.Web
                 {
                     if (_imagemarkpath.IsNullOrEmpty())
                         return UploadResult.ImagemarkNoSpecify;
-                    bool notDefault = false;
+                    bool isDefault = false;
                     imageStream = new MemoryStream();
                     if (_imagemark == null)
                     {
@@ -651,12 +651,12 @@ namespace ValtaVel.Utility.Web
                         };
                         // The flag records that the mark was built here, so it is disposed right
                         // after this file and built again for the next.
-                        notDefault = true;
+                        isDefault = true;
                     }
                     // When both marks are on, the image mark is applied to the text-marked output
                     // rather than to the raw upload.
                     images.AddWaterMark(memstream ?? stream, imageStream, _imagemark);
-                    if (notDefault)
+                    if (isDefault)
                     {
                         _imagemark.Dispose();
                         _imagemark = null;
@@ -764,15 +764,15 @@ namespace ValtaVel.Utility.Web
         /// <summary>
         /// 检查扩展名限制
         /// </summary>
-        /// <param name="file">文件扩展名</param>
-        /// <param name="contains">限制字符串</param>
+        /// <param name="extension">文件扩展名</param>
+        /// <param name="allowed">限制字符串</param>
         /// <returns></returns>
-        private bool CheckUploadFile(string file, string contains)
+        private bool CheckUploadFile(string extension, string allowed)
         {
-            // Matching ignores case, and contains must not be null. The extension is compared
+            // Matching ignores case, and allowed must not be null. The extension is compared
             // without its leading dot, and a name with no extension is rejected.
-            string list = contains.ToLower();
-            string ext = file.TrimStart('.').ToLower();
+            string list = allowed.ToLower();
+            string ext = extension.TrimStart('.').ToLower();
             if (ext.Length == 0) return false;
             int index = list.IndexOf(ext, StringComparison.Ordinal);
             while (index >= 0)

@@ -7,6 +7,6 @@ namespace ValtaVel.Utility.Emit.Emitters
 		/// <summary>
 		/// Receives an exception together with the path of the method that raised it.
 		/// </summary>
-		void Filter(Exception ee, string methodPath);
+		void Filter(Exception ex, string methodPath);
 	}
 }
