@@ -63,7 +63,7 @@ namespace ValtaVel.Utility.Queue
                 _queue.SetPermissions("Everyone",MessageQueueAccessRights.WriteMessage);
             }
             
-            _timeout = TimeSpan.FromSeconds(Convert.ToDouble(timeoutSeconds));
+            _timeout = TimeSpan.FromSeconds(timeoutSeconds);
 
             _queue.Formatter = _format;
             _queue.DefaultPropertiesToSend.AttachSenderId = false;
@@ -143,7 +143,7 @@ namespace ValtaVel.Utility.Queue
             {
                 if (_queue.CanWrite)
                 {
-                    _queue.Send(msg, MessageQueueTransactionType.Automatic);
+                    _queue.Send(msg, TransactionType);
                     return true;
                 }
 

@@ -270,15 +270,13 @@ namespace ValtaVel.Utility.Web
 
         public string MessageBoxGo(string sMessage, string url)
         {
-            string str = "alert(\"" + JsStringEncode(sMessage) + "\");window.open(\"" + JsStringEncode(url) + "\",\"_self\");";
-            return str;
+            return "alert(\"" + JsStringEncode(sMessage) + "\");window.open(\"" + JsStringEncode(url) + "\",\"_self\");";
         }
 
 
         public string MessageBack(string sMessage)
         {
-            string str = "alert(\"" + JsStringEncode(sMessage) + "\");history.back();";
-            return str;
+            return "alert(\"" + JsStringEncode(sMessage) + "\");history.back();";
         }
 
         /// <summary>

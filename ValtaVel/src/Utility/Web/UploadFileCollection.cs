@@ -535,8 +535,7 @@ namespace ValtaVel.Utility.Web
             switch (_savetype)
             {
                 case SaveName.Guid:
-                    Guid guArr = Guid.NewGuid();
-                    return guArr.ToString();
+                    return Guid.NewGuid().ToString();
                 case SaveName.Hex:
                     return Guid.NewGuid().ToString().GetHashCode().ToString("x");
                 case SaveName.Date:
@@ -556,7 +555,7 @@ namespace ValtaVel.Utility.Web
         /// <param name="thumbnails"></param>
         private void SaveThumbnailImage(string key, UploadFile file, Stream imageStream, IEnumerable<Thumbnail> thumbnails)
         {
-            var stream = imageStream ?? (file.InputStream);
+            var stream = imageStream ?? file.InputStream;
             // Thumbnails are always named with .jpg, and FileType stays changed on the file
             // afterwards.
             file.FileType = ".jpg";
