@@ -203,8 +203,7 @@ namespace OA.Business
             if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            // The session method is spelled QueryFormMap; both QueryForMap overloads map to it.
-            return SlaveConn.QueryFormMap(field, entity);
+            return SlaveConn.QueryForMap(field, entity);
         }
 
         /// <summary>
@@ -217,7 +216,7 @@ namespace OA.Business
             if (SlaveConn == null)
                 throw new BusinessException("Invalid_IDataSession_Type");
 
-            return SlaveConn.QueryFormMap(query);
+            return SlaveConn.QueryForMap(query);
         }
 
         public virtual object QueryForScalar(string field, object entity)

@@ -270,15 +270,13 @@ namespace ValtaVel.Utility.Web
 
         public string MessageBoxGo(string sMessage, string url)
         {
-            string str = "alert(\"" + JsStringEncode(sMessage) + "\");window.open(\"" + JsStringEncode(url) + "\",\"_self\");";
-            return str;
+            return "alert(\"" + JsStringEncode(sMessage) + "\");window.open(\"" + JsStringEncode(url) + "\",\"_self\");";
         }
 
 
         public string MessageBack(string sMessage)
         {
-            string str = "alert(\"" + JsStringEncode(sMessage) + "\");history.back();";
-            return str;
+            return "alert(\"" + JsStringEncode(sMessage) + "\");history.back();";
         }
 
         /// <summary>
@@ -385,8 +383,8 @@ namespace ValtaVel.Utility.Web
                     // Spaces are removed first so entries split on ',' or ';' compare without
                     // padding.
                     _UserIP = _UserIP.Replace(" ", "");
-                    string[] temparyip = _UserIP.Split(new Char[] { ',', ';' });
-                    foreach (string IPstr in temparyip)
+                    string[] ips = _UserIP.Split(new Char[] { ',', ';' });
+                    foreach (string IPstr in ips)
                     {
                         if (Utils.Function.IsIP(IPstr) && IPstr.Substring(0, 3) != "10." && IPstr.Substring(0, 7) != "172.16." && IPstr.Substring(0, 7) != "192.168")
                         {

@@ -535,8 +535,7 @@ namespace ValtaVel.Utility.Web
             switch (_savetype)
             {
                 case SaveName.Guid:
-                    Guid guArr = Guid.NewGuid();
-                    return guArr.ToString();
+                    return Guid.NewGuid().ToString();
                 case SaveName.Hex:
                     return Guid.NewGuid().ToString().GetHashCode().ToString("x");
                 case SaveName.Date:
@@ -556,7 +555,7 @@ namespace ValtaVel.Utility.Web
         /// <param name="thumbnails"></param>
         private void SaveThumbnailImage(string key, UploadFile file, Stream imageStream, IEnumerable<Thumbnail> thumbnails)
         {
-            var stream = imageStream ?? (file.InputStream);
+            var stream = imageStream ?? file.InputStream;
             // Thumbnails are always named with .jpg, and FileType stays changed on the file
             // afterwards.
             file.FileType = ".jpg";
@@ -639,7 +638,7 @@ namespace ValtaVel.Utility.Web
                 {
                     if (_imagemarkpath.IsNullOrEmpty())
                         return UploadResult.ImagemarkNoSpecify;
-                    bool notDefault = false;
+                    bool isDefault = false;
                     imageStream = new MemoryStream();
                     if (_imagemark == null)
                     {
@@ -651,12 +650,12 @@ namespace ValtaVel.Utility.Web
                         };
                         // The flag records that the mark was built here, so it is disposed right
                         // after this file and built again for the next.
-                        notDefault = true;
+                        isDefault = true;
                     }
                     // When both marks are on, the image mark is applied to the text-marked output
                     // rather than to the raw upload.
                     images.AddWaterMark(memstream ?? stream, imageStream, _imagemark);
-                    if (notDefault)
+                    if (isDefault)
                     {
                         _imagemark.Dispose();
                         _imagemark = null;
@@ -764,15 +763,15 @@ namespace ValtaVel.Utility.Web
         /// <summary>
         /// 检查扩展名限制
         /// </summary>
-        /// <param name="file">文件扩展名</param>
-        /// <param name="contains">限制字符串</param>
+        /// <param name="extension">文件扩展名</param>
+        /// <param name="allowed">限制字符串</param>
         /// <returns></returns>
-        private bool CheckUploadFile(string file, string contains)
+        private bool CheckUploadFile(string extension, string allowed)
         {
-            // Matching ignores case, and contains must not be null. The extension is compared
+            // Matching ignores case, and allowed must not be null. The extension is compared
             // without its leading dot, and a name with no extension is rejected.
-            string list = contains.ToLower();
-            string ext = file.TrimStart('.').ToLower();
+            string list = allowed.ToLower();
+            string ext = extension.TrimStart('.').ToLower();
             if (ext.Length == 0) return false;
             int index = list.IndexOf(ext, StringComparison.Ordinal);
             while (index >= 0)
