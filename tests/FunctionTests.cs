@@ -240,7 +240,7 @@ namespace ZenlaLia.Tests
             var mark = Guid.NewGuid().ToString("N");
             Function.WriteDebugLog("debug " + mark);
             WebUtility.WriteErrorLog("error " + mark, new InvalidOperationException("boom " + mark));
-            Assert.Throws<ArgumentException>(() => 1.ExecAndLogExcetion<int, int>(_ => throw new ArgumentException("exec " + mark)));
+            Assert.Throws<ArgumentException>(() => 1.ExecAndLogException<int, int>(_ => throw new ArgumentException("exec " + mark)));
 
             var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs/ValtaVel.log");
             string log;

@@ -780,7 +780,7 @@ namespace System
             return action(obj);
         }
 
-        public static void AsycExec<T>(this T obj, Action<T> action)
+        public static void AsyncExec<T>(this T obj, Action<T> action)
         {
             action.BeginInvoke(obj, null, null);
         }
@@ -794,7 +794,7 @@ namespace System
             }
         }
 
-        public static void ExecAndLogExcetion<T>(this T obj, Action<T> action)
+        public static void ExecAndLogException<T>(this T obj, Action<T> action)
         {
             try
             {
@@ -808,7 +808,7 @@ namespace System
             }
         }
 
-        public static void ExecAndLogExcetion<T1, T2>(this T1 obj, T2 obj1, Action<T1, T2> action)
+        public static void ExecAndLogException<T1, T2>(this T1 obj, T2 obj1, Action<T1, T2> action)
         {
             try
             {
@@ -822,7 +822,7 @@ namespace System
             }
         }
 
-        public static TResult ExecAndLogExcetion<T, TResult>(this T obj, Func<T, TResult> func)
+        public static TResult ExecAndLogException<T, TResult>(this T obj, Func<T, TResult> func)
         {
             try
             {
@@ -837,7 +837,7 @@ namespace System
 
         }
 
-        public static TResult ExecAndLogExcetion<T1, T2, TResult>(this T1 obj, T2 obj1, Func<T1, T2, TResult> func)
+        public static TResult ExecAndLogException<T1, T2, TResult>(this T1 obj, T2 obj1, Func<T1, T2, TResult> func)
         {
             try
             {
