@@ -354,8 +354,7 @@ namespace System
             var realType = property.PropertyType;
             var underlyingType = Nullable.GetUnderlyingType(realType);
 
-            var propertyType = ((underlyingType ?? realType));
-            return propertyType;
+            return underlyingType ?? realType;
         }
 
         /// <summary>
@@ -509,19 +508,19 @@ namespace System
         {
             if (pBytes.IsNull()) return null;
 
-            object newOjb = null;
+            object result = null;
             try
             {
                 using (MemoryStream ms = new MemoryStream(pBytes))
                 {
                     IFormatter formatter = new BinaryFormatter();
                     ms.Position = 0;
-                    newOjb = formatter.Deserialize(ms);
+                    result = formatter.Deserialize(ms);
                     ms.Close();
                 }
             }
             catch { }
-            return newOjb;
+            return result;
         }
 
 
@@ -657,10 +656,9 @@ namespace System
         /// <returns></returns>
         public static long ToUnixTimestamp(this DateTime date)
         {
-            var ts = new System.DateTime(1970, 1, 1, 0, 0, 0);
-            var tp = date.ToUniversalTime() - ts;
-            double tpd = tp.TotalSeconds;
-            return (long)tpd;
+            var epoch = new System.DateTime(1970, 1, 1, 0, 0, 0);
+            var tp = date.ToUniversalTime() - epoch;
+            return (long)tp.TotalSeconds;
         }
 
 
@@ -808,11 +806,11 @@ namespace System
             }
         }
 
-        public static void ExecAndLogException<T1, T2>(this T1 obj, T2 obj1, Action<T1, T2> action)
+        public static void ExecAndLogException<T1, T2>(this T1 obj, T2 arg, Action<T1, T2> action)
         {
             try
             {
-                action(obj, obj1);
+                action(obj, arg);
             }
             catch (Exception ex)
             {
@@ -837,11 +835,11 @@ namespace System
 
         }
 
-        public static TResult ExecAndLogException<T1, T2, TResult>(this T1 obj, T2 obj1, Func<T1, T2, TResult> func)
+        public static TResult ExecAndLogException<T1, T2, TResult>(this T1 obj, T2 arg, Func<T1, T2, TResult> func)
         {
             try
             {
-                return func(obj, obj1);
+                return func(obj, arg);
             }
             catch (Exception ex)
             {
