@@ -72,15 +72,15 @@ namespace ValtaVel.Utils
         /// 执行一个进程，如果进程正常返回true
         /// </summary>
         /// <param name="exe">命令行</param>
-        /// <param name="arge">参数</param>
+        /// <param name="arguments">参数</param>
         /// <param name="path">当前目录</param>
         /// <returns></returns>
-        public static bool RunProcess(string exe, string arge, string path)
+        public static bool RunProcess(string exe, string arguments, string path)
         {
             var result = false;
             var startInfo = new System.Diagnostics.ProcessStartInfo();
             startInfo.FileName = exe;
-            startInfo.Arguments = arge;
+            startInfo.Arguments = arguments;
             startInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
             startInfo.WorkingDirectory = path;
             var proc = new System.Diagnostics.Process {StartInfo = startInfo};
@@ -367,10 +367,10 @@ namespace ValtaVel.Utils
             {
                 // Codes between the digit and letter ranges are drawn and rejected, so the number
                 // of loop passes varies. Only accepted characters advance i.
-                var temp = ran.Next(48, 123);
-                if ((temp >= 48 && temp <= 57) || ((temp >= 65 && temp <= 90) || (temp >= 97 && temp <= 122)))
+                var code = ran.Next(48, 123);
+                if ((code >= 48 && code <= 57) || ((code >= 65 && code <= 90) || (code >= 97 && code <= 122)))
                 {
-                    res.Append(Convert.ToChar(temp));
+                    res.Append(Convert.ToChar(code));
                     i++;
                 }
             }
@@ -628,8 +628,8 @@ namespace ValtaVel.Utils
                     // Spaces are removed and the list is split on ',' or ';'. The first entry that
                     // passes IsIP and does not begin with one of the listed private prefixes is
                     // returned at once.
-                    string[] temparyip = result.Split(",;".ToCharArray());
-                    foreach (string strIp in temparyip)
+                    string[] ips = result.Split(",;".ToCharArray());
+                    foreach (string strIp in ips)
                         if (IsIP(strIp) &&
                             strIp.Substring(0, 3) != "10." &&
                             strIp.Substring(0, 7) != "172.16." &&
@@ -785,20 +785,20 @@ namespace ValtaVel.Utils
         // ReSharper disable once UnusedMember.Global
         public static string GetDiffTime(DateTime time)
         {
-            var t1 = new TimeSpan(time.Ticks);
-            var t2 = new TimeSpan(DateTime.Now.Ticks);
-            var t3 = t2.Subtract(t1);
+            var then = new TimeSpan(time.Ticks);
+            var now = new TimeSpan(DateTime.Now.Ticks);
+            var elapsed = now.Subtract(then);
             // A time later than now gives the fixed text "你穿越了" instead of a negative span.
-            if (t3.TotalMilliseconds < 0) return "你穿越了";
+            if (elapsed.TotalMilliseconds < 0) return "你穿越了";
             // Each unit is floored, so 90 seconds shows "1分钟前".
-            if (t3.TotalSeconds < 60) return Math.Floor(t3.TotalSeconds) + "秒前";
-            if (t3.TotalMinutes < 60) return Math.Floor(t3.TotalMinutes) + "分钟前";
-            if (t3.TotalHours < 24) return Math.Floor(t3.TotalHours) + "小时前";
-            if (t3.TotalDays < 365) return Math.Floor(t3.TotalDays) + "天前";
+            if (elapsed.TotalSeconds < 60) return Math.Floor(elapsed.TotalSeconds) + "秒前";
+            if (elapsed.TotalMinutes < 60) return Math.Floor(elapsed.TotalMinutes) + "分钟前";
+            if (elapsed.TotalHours < 24) return Math.Floor(elapsed.TotalHours) + "小时前";
+            if (elapsed.TotalDays < 365) return Math.Floor(elapsed.TotalDays) + "天前";
             
             // From 365 days on, years are rounded to the nearest whole number: 400 days is 1.096
             // years, which gives "1年前", and 600 days gives "2年前".
-            return Math.Floor(Math.Round(t3.TotalDays/365)) + "年前";
+            return Math.Floor(Math.Round(elapsed.TotalDays/365)) + "年前";
         }
 
         /// <summary>
@@ -854,9 +854,9 @@ namespace ValtaVel.Utils
         {
             // The parts are joined as "y-M-d" and parsed, so an impossible date such as month 13
             // throws.
-            var godday = DateTime.Parse(year + "-" + month + "-" + day+" 00:00:00");
+            var date = DateTime.Parse(year + "-" + month + "-" + day+" 00:00:00");
 
-            return GetSolarTerm(godday);
+            return GetSolarTerm(date);
         }
 
         /// <summary>
@@ -957,26 +957,26 @@ namespace ValtaVel.Utils
             try
             {
                 var stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read);
-                var stream1 = 0;
-                var stream2 = 0;
-                var stream3 = 0;
+                var byte1 = 0;
+                var byte2 = 0;
+                var byte3 = 0;
                 // Each byte is read only if the file is long enough, and missing bytes stay 0 so a
                 // short file cannot match a mark.
                 if (stream.Length > 0)
-                    stream1 = stream.ReadByte();
+                    byte1 = stream.ReadByte();
                 if (stream.Length > 1)
-                    stream2 = stream.ReadByte();
+                    byte2 = stream.ReadByte();
                 if (stream.Length > 2)
-                    stream3 = stream.ReadByte();
+                    byte3 = stream.ReadByte();
                 stream.Close();
 
                 // Only byte-order marks are checked. Files without one are reported as
                 // Encoding.Default, which is the system ANSI code page.
-                if ((stream1 == 255) && (stream2 == 254))
+                if ((byte1 == 255) && (byte2 == 254))
                     return Encoding.Unicode;
-                if ((stream1 == 254) && (stream2 == 255))
+                if ((byte1 == 254) && (byte2 == 255))
                     return Encoding.BigEndianUnicode;
-                if ((stream1 == 239) && (stream2 == 187) && (stream3 == 191))
+                if ((byte1 == 239) && (byte2 == 187) && (byte3 == 191))
                     return Encoding.UTF8;
                 return Encoding.Default;
             }
@@ -1154,9 +1154,9 @@ namespace ValtaVel.Utils
                     lock (LockHelper)
                         if (_ics == null)
                         {
-                            var catcher = Setting("Cache.Utility");
-                            if (catcher.IsNotNullAndEmpty())
-                                _ics = CacheFactory.CreateCache(catcher, "Utility");
+                            var kind = Setting("Cache.Utility");
+                            if (kind.IsNotNullAndEmpty())
+                                _ics = CacheFactory.CreateCache(kind, "Utility");
                         }
 
                 return _ics;
