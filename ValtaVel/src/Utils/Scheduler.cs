@@ -140,7 +140,7 @@ namespace ValtaVel.Utils
                 case ScheduleInterval.Interval:
                     // Interval mode treats the string as whole seconds: one tick is 100 ns, so
                     // 10,000,000 ticks make a second; "30" gives 30,000 ms.
-                    ts = new TimeSpan(Convert.ToInt64(_timeString) * 10000000);
+                    ts = new TimeSpan(Convert.ToInt64(_timeString) * TimeSpan.TicksPerSecond);
                     break;
 
                 case ScheduleInterval.EveryDay:
