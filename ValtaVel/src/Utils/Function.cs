@@ -1342,13 +1342,13 @@ namespace ValtaVel.Utils
         /// 比较对象
         /// </summary>
         /// <typeparam name="T"></typeparam>
-        /// <param name="t"></param>
-        /// <param name="t1"></param>
+        /// <param name="oldObject"></param>
+        /// <param name="newObject"></param>
         /// <returns></returns>
-        public static string CompareProperties<T>(this T t, T t1) where T : class
+        public static string CompareProperties<T>(this T oldObject, T newObject) where T : class
         {
             // If either object is null, the result is "", the same as when nothing differs.
-            if (t.IsNull() || t1.IsNull())
+            if (oldObject.IsNull() || newObject.IsNull())
                 return string.Empty;
 
             var names = ReflectionInfo.GetInstance(typeof (T)).ReadableSimpleMemberNames;
@@ -1358,8 +1358,8 @@ namespace ValtaVel.Utils
             var sb = new StringBuilder();
             foreach (var name in names)
             {
-                var val1 = ObjectProbe.GetMember(t, name, AccessorUtility);
-                var val2 = ObjectProbe.GetMember(t1, name, AccessorUtility);
+                var val1 = ObjectProbe.GetMember(oldObject, name, AccessorUtility);
+                var val2 = ObjectProbe.GetMember(newObject, name, AccessorUtility);
                 // A change is listed when the old value is null and the new one is not, or when
                 // the old value is non-null and unequal. Two nulls are skipped. Output looks like
                 // "Name:old=>new;" for each differing member.

@@ -104,15 +104,15 @@ namespace ValtaVel.Utils
         /// 两个对象的属性的比较结果
         /// </summary>
         /// <typeparam name="T">Type</typeparam>
-        /// <param name="t">目前的值</param>
-        /// <param name="t1">要修改成的值</param>
+        /// <param name="oldObject">目前的值</param>
+        /// <param name="newObject">要修改成的值</param>
         /// <returns>返回两个值的不同部分</returns>
         [Obsolete("新的方法在Function.CompareProperties")]
-        public static string CompareProperties<T>(T t, T t1) where T : class
+        public static string CompareProperties<T>(T oldObject, T newObject) where T : class
         {
             // T is passed on explicitly, and the class constraint matches, so callers get exactly
             // the result Function returns.
-            return Function.CompareProperties<T>(t, t1);
+            return Function.CompareProperties<T>(oldObject, newObject);
         }
     }
 }
