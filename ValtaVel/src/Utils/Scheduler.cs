@@ -187,7 +187,7 @@ namespace ValtaVel.Utils
                     {
                         // DayOfWeek runs Sunday = 0 to Saturday = 6. Today Friday (5) with target
                         // Monday (1) gives 4, so 7 - 4 = 3 days ahead.
-                        days = (int)(DateTime.Now.DayOfWeek - _dayOfWeek);
+                        days = DateTime.Now.DayOfWeek - _dayOfWeek;
                         sDate = sDate.AddDays(7 - days);
                     }
                     else if (DateTime.Now.DayOfWeek == _dayOfWeek)
