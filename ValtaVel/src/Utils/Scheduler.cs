@@ -140,7 +140,7 @@ namespace ValtaVel.Utils
                 case ScheduleInterval.Interval:
                     // Interval mode treats the string as whole seconds: one tick is 100 ns, so
                     // 10,000,000 ticks make a second; "30" gives 30,000 ms.
-                    ts = new TimeSpan(Convert.ToInt64(_timeString) * 10000000);
+                    ts = new TimeSpan(Convert.ToInt64(_timeString) * TimeSpan.TicksPerSecond);
                     break;
 
                 case ScheduleInterval.EveryDay:
@@ -187,7 +187,7 @@ namespace ValtaVel.Utils
                     {
                         // DayOfWeek runs Sunday = 0 to Saturday = 6. Today Friday (5) with target
                         // Monday (1) gives 4, so 7 - 4 = 3 days ahead.
-                        days = (int)(DateTime.Now.DayOfWeek - _dayOfWeek);
+                        days = DateTime.Now.DayOfWeek - _dayOfWeek;
                         sDate = sDate.AddDays(7 - days);
                     }
                     else if (DateTime.Now.DayOfWeek == _dayOfWeek)
