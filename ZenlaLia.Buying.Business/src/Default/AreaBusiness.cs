@@ -21,8 +21,7 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // Zero is treated as "no id". Negative ids pass through to the lookup.
             if (id == 0) throw new ArgumentException("Invalid_Id_Value");
-            Area objEntity = base.GetById("Area.Area_GetById", id);
-            return objEntity;
+            return base.GetById("Area.Area_GetById", id);
         }
         #endregion
         #region 根据AreaCode得到对象
@@ -36,8 +35,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (string.IsNullOrEmpty(code)) throw new ArgumentException("Invalid_Id_Value"); 
             // The code goes straight into the statement as its parameter, with no trimming or case
             // change.
-            Area objEntity = QueryForObject("Area.Area_GetByCode", code);          
-            return objEntity;
+            return QueryForObject("Area.Area_GetByCode", code);
         }
         #endregion
         #region Insert

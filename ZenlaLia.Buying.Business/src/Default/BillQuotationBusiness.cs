@@ -28,8 +28,7 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // The all-zero GUID is treated as "no id" and rejected before any lookup.
             if (id == "00000000-0000-0000-0000-000000000000") throw new BusinessException("Invalid_Id_Value");
-            BillQuotation objEntity = base.GetById("BillQuotation.BillQuotation_GetById", id);
-            return objEntity;
+            return base.GetById("BillQuotation.BillQuotation_GetById", id);
         }
         #endregion
 

@@ -25,9 +25,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new System.ArgumentException("Invalid_Id_Value");
             
-            BuyingCount buyingCount = this.GetById("BuyingCount.BuyingCount_GetById", id);
-
-            return buyingCount;
+            return this.GetById("BuyingCount.BuyingCount_GetById", id);
         }
         #endregion
 

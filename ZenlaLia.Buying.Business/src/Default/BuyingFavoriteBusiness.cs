@@ -26,9 +26,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new System.ArgumentException("Invalid_Id_Value");
             
-            BuyingFavorite buyingFavorite = this.GetById("BuyingFavorite.BuyingFavorite_GetById", id);
-
-            return buyingFavorite;
+            return this.GetById("BuyingFavorite.BuyingFavorite_GetById", id);
         }
         #endregion
 

@@ -47,8 +47,7 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // Only the all-zero GUID is refused; other ids go to the store as given.
             if (id == "00000000-0000-0000-0000-000000000000") throw new BusinessException("Invalid_Id_Value");
-            BuyingItem objEntity = base.GetById("BuyingItem.BuyingItem_GetById", id);
-            return objEntity;
+            return base.GetById("BuyingItem.BuyingItem_GetById", id);
         }
         #endregion
 

@@ -25,9 +25,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new BusinessException("Invalid_Id_Value");
             
-            BuyingItemCount buyingItemCount = this.GetById("BuyingItemCount.BuyingItemCount_GetById", id);
-
-            return buyingItemCount;
+            return this.GetById("BuyingItemCount.BuyingItemCount_GetById", id);
         }
         #endregion
 

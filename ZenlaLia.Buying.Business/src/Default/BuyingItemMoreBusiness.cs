@@ -31,8 +31,7 @@ namespace ZenlaLia.Buying.Business.Default
 			if (id == "00000000-0000-0000-0000-000000000000") throw new BusinessException("Invalid_Id_Value");
 			// The result comes straight from the base lookup, so a missing row yields whatever
 			// that lookup returns for no match.
-			BuyingItemMore objEntity = base.GetById("BuyingItemMore.BuyingItemMore_GetById",id);
-			return objEntity;
+			return base.GetById("BuyingItemMore.BuyingItemMore_GetById",id);
 		}
 		#endregion
 		#region Insert

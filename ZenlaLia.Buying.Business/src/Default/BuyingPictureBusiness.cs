@@ -26,9 +26,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (id == 0)
                 throw new BusinessException("Invalid_Id_Value");
 
-            BuyingPicture buyingPicture = this.GetById("BuyingPicture.BuyingPicture_GetById", id);
-
-            return buyingPicture;
+            return this.GetById("BuyingPicture.BuyingPicture_GetById", id);
         }
         #endregion
 

@@ -25,8 +25,7 @@ namespace ZenlaLia.Buying.Business.Default
             // throws BusinessException for the same case.
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new ArgumentException("Invalid_Id_Value");
-            BuyingRequest obj = GetById("BuyingRequest.BuyingRequest_GetById", id);
-            return obj;
+            return GetById("BuyingRequest.BuyingRequest_GetById", id);
         }
         /// <summary>
         /// Insert a new BuyingRequest into BuyingRequest table

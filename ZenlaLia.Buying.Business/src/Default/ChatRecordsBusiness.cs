@@ -24,8 +24,7 @@ namespace ZenlaLia.Buying.Business.Default
             // Numeric ids treat 0 as unset and throw BusinessException.
             if (id == 0)
                 throw new BusinessException("Invalid_Id_Value");
-            ChatRecords obj = GetById("ChatRecords.ChatRecords_GetById", id);
-            return obj;
+            return GetById("ChatRecords.ChatRecords_GetById", id);
         }
         /// <summary>
         /// Insert a new ChatRecords into ChatRecords table

@@ -56,8 +56,7 @@ namespace ZenlaLia.Buying.Business.Default
         {
             if (id == 0)
                 throw new ArgumentException("Invalid_Id_Value");
-            ConfigKey obj = GetById("ConfigKey.ConfigKey_GetById", id);
-            return obj;
+            return GetById("ConfigKey.ConfigKey_GetById", id);
         }
         public int GetCount(Hashtable table)
         {

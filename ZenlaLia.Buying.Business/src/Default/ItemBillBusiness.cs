@@ -21,8 +21,7 @@ namespace ZenlaLia.Buying.Business.Default
         /// </summary>
         public int GetCount(Hashtable table)
         {
-            object obj = this.QueryForScalar("ItemBill.ItemBill_GetCount", table);
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(this.QueryForScalar("ItemBill.ItemBill_GetCount", table));
         }
 
         /// <summary>
@@ -39,9 +38,7 @@ namespace ZenlaLia.Buying.Business.Default
             
             // Calls the base-class overload that takes a statement name, not this method, so there
             // is no recursion.
-            ItemBill itemBill = this.GetById("ItemBill.ItemBill_GetById", id);
-
-            return itemBill;
+            return this.GetById("ItemBill.ItemBill_GetById", id);
         }
         #endregion
 

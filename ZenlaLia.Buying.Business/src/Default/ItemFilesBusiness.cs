@@ -26,9 +26,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new BusinessException("Invalid_Id_Value");
             
-            ItemFiles itemFiles = this.GetById("ItemFiles.ItemFiles_GetById", id);
-
-            return itemFiles;
+            return this.GetById("ItemFiles.ItemFiles_GetById", id);
         }
         #endregion
 

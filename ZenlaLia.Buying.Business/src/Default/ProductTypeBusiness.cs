@@ -56,8 +56,7 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // Zero is reserved as the invalid id, and GenerateId never produces it.
             if (id == 0) throw new ArgumentException("Invalid_Id_Value");
-            ProductType objEntity = base.GetById("ProductType.ProductType_GetById", id);
-            return objEntity;
+            return base.GetById("ProductType.ProductType_GetById", id);
         }
         #endregion
 

@@ -25,9 +25,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new BusinessException("Invalid_Id_Value");
             
-            QuotationAll quotationAll = this.GetById("QuotationAll.QuotationAll_GetById", id);
-
-            return quotationAll;
+            return this.GetById("QuotationAll.QuotationAll_GetById", id);
         }
         #endregion
 

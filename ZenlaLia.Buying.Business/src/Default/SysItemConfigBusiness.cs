@@ -29,8 +29,7 @@ namespace ZenlaLia.Buying.Business.Default
             // The all-zero GUID string is the only id refused. Any other string, including null,
             // is handed to the data-access layer.
             if (id == "00000000-0000-0000-0000-000000000000") throw new BusinessException("Invalid_Id_Value");
-            SysItemConfig objEntity = base.GetById("SysItemConfig.SysItemConfig_GetById", id);
-            return objEntity;
+            return base.GetById("SysItemConfig.SysItemConfig_GetById", id);
         }
         #endregion
 

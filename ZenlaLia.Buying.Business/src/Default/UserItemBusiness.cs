@@ -27,8 +27,7 @@ namespace ZenlaLia.Buying.Business.Default
                 throw new BusinessException("Invalid_Id_Value");
             // Calls the base GetById with the statement name, which resolves to the two-argument
             // base overload.
-            UserItem obj = GetById("UserItem.UserItem_GetById", id);
-            return obj;
+            return GetById("UserItem.UserItem_GetById", id);
         }
         /// <summary>
         /// Insert a new UserItem into UserItem table
