@@ -95,7 +95,6 @@ namespace ZenlaLia.Buying.Business.Default
             }
             // Only the key is needed for the delete statement.
             Area objEntity = new Area { Id = id };
-            objEntity.Id = id;
             return base.Delete("Area.Area_Delete", objEntity);
         }
         #endregion

@@ -89,8 +89,7 @@ namespace ZenlaLia.Buying.Business.Default
             }
 
             // A stub entity holding only the Id is passed to the delete statement.
-            BuyingRequest entity;
-            (entity = new BuyingRequest()).Id = id;
+            BuyingRequest entity = new BuyingRequest { Id = id };
             return Delete("BuyingRequest.BuyingRequest_Delete", entity);
         }
 

@@ -87,8 +87,7 @@ namespace ZenlaLia.Buying.Business.Default
             }
 
             // A stub object holding only the Id is built for the delete statement's parameter.
-            ChatRecords entity;
-            (entity = new ChatRecords()).Id = id;
+            ChatRecords entity = new ChatRecords { Id = id };
             return Delete("ChatRecords.ChatRecords_Delete", entity);
         }
 

@@ -117,8 +117,7 @@ namespace ZenlaLia.Buying.Business.Default
             }
 
             // A stub entity holding only the Id is passed to the delete statement.
-            ConfigKey entity;
-            (entity = new ConfigKey()).Id = id;
+            ConfigKey entity = new ConfigKey { Id = id };
             return Delete("ConfigKey.ConfigKey_Delete", entity);
         }
 

@@ -128,7 +128,6 @@ namespace ZenlaLia.Buying.Business.Default
             }
             // Only the key matters for the delete statement.
             ProductType objEntity = new ProductType { Id = id };
-            objEntity.Id = id;
             return base.Delete("ProductType.ProductType_Delete", objEntity);
         }
         #endregion

@@ -129,8 +129,7 @@ namespace ZenlaLia.Buying.Business.Default
 
             // A model object carrying only the Id is built because the delete statement takes an
             // entity parameter.
-            UserItem entity;
-            (entity = new UserItem()).Id = id;
+            UserItem entity = new UserItem { Id = id };
             return Delete("UserItem.UserItem_Delete", entity);
         }
 
