@@ -77,7 +77,7 @@ namespace ZenlaLia.Buying.Business
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForObject<T>(query); ;
+            return SliveConn.QueryForObject<T>(query);
         }
 
         ///<summary>
