@@ -33,8 +33,8 @@ namespace ZenlaLia.Buying.Business.Default
             // 9 and the character can be any of the string's.
             var rand = new Random(Guid.NewGuid().GetHashCode());
             buyingItemCode += rand.Next(0, 10);
-            string str = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
-            buyingItemCode += str[rand.Next(0, str.Length)];
+            string chars = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
+            buyingItemCode += chars[rand.Next(0, chars.Length)];
             return buyingItemCode;
         }
         #region GetById

@@ -18,7 +18,7 @@ namespace ZenlaLia.Buying.Business.Default
         /// </summary>
         public int GenerateId(int pid)
         {
-            int iD;
+            int id;
             // Seeded from a new Guid, so each draw below is a fresh value. A collision draws again;
             // after 1000 draws that all collide, every suffix for this parent is taken to be used,
             // and BusinessException says so.
@@ -29,20 +29,20 @@ namespace ZenlaLia.Buying.Business.Default
                 {
                     // Random.Next excludes its upper bound, so a top-level id ranges from 10 to 98
                     // and always has two digits.
-                    iD = rand.Next(10, 99);
+                    id = rand.Next(10, 99);
                 }
                 else
                 {
                     // Values below 10 are zero-padded so that every child adds exactly two digits.
                     // The upper bound excludes 99.
-                    iD = rand.Next(0, 99);
+                    id = rand.Next(0, 99);
                     // Joining digits as text can overflow int for deep parent ids, in which case
                     // Convert.ToInt32 throws.
-                    iD = iD < 10 ? Convert.ToInt32(pid + "0" + iD) : Convert.ToInt32(pid.ToString() + iD);
+                    id = id < 10 ? Convert.ToInt32(pid + "0" + id) : Convert.ToInt32(pid.ToString() + id);
 
                 }
-                if (GetById(iD) == null)
-                    return iD;
+                if (GetById(id) == null)
+                    return id;
             }
             throw new ValtaVel.Utils.BusinessException("ProductType_Ids_Used_Up");
         }
