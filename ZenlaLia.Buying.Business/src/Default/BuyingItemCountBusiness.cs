@@ -162,12 +162,12 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns></returns>
         public IList<BuyingItemCount> GetAllBuyingItemCountByBuyingItemId(string id, PageStructure page)
         {
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
             // Unlike the ItemBill lookups, the buying-item id goes in under the key "Id", not
             // "BI_Id". The GetAll statement must read it under that name.
-            obj.Add("Id", id);
-            return this.GetAllBuyingItemCountByBuyingItem(obj, page);
+            filter.Add("Id", id);
+            return this.GetAllBuyingItemCountByBuyingItem(filter, page);
         }
 
         /// <summary>
@@ -177,11 +177,11 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns></returns>
         public IList<BuyingItemCount> GetAllBuyingItemCountByBuyingItem(BuyingItem objEntity)
         {
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
             // objEntity must not be null; its Id is stored under "Id", as in the overload above.
-            obj.Add("Id", objEntity.Id);
-            return this.GetAllBuyingItemCountByBuyingItem(obj, null);
+            filter.Add("Id", objEntity.Id);
+            return this.GetAllBuyingItemCountByBuyingItem(filter, null);
         }
 
         /// <summary>

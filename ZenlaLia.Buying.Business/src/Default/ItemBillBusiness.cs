@@ -203,11 +203,11 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // "BI_Id" is the same key used by DeleteByBuyingItemId, so lookup and delete filter on
             // the same column.
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
-            obj.Add("BI_Id", id);
+            filter.Add("BI_Id", id);
             // This reuses the general GetAll statement with only a buying-item filter.
-            return this.GetAllItemBillByBuyingItem(obj, page);
+            return this.GetAllItemBillByBuyingItem(filter, page);
         }
 
         /// <summary>
@@ -217,11 +217,11 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns></returns>
         public IList<ItemBill> GetAllItemBillByBuyingItem(BuyingItem objEntity)
         {
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
             // objEntity must not be null; its Id becomes the only filter.
-            obj.Add("BI_Id", objEntity.Id);
-            return this.GetAllItemBillByBuyingItem(obj, null);
+            filter.Add("BI_Id", objEntity.Id);
+            return this.GetAllItemBillByBuyingItem(filter, null);
         }
 
         /// <summary>

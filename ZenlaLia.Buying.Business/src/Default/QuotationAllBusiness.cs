@@ -164,10 +164,10 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // Filters by the user item under the key "UI_Id", which the GetAll statement must
             // recognise.
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
-            obj.Add("UI_Id", id);
-            return this.GetAllQuotationAllByUserItem(obj, page);
+            filter.Add("UI_Id", id);
+            return this.GetAllQuotationAllByUserItem(filter, page);
         }
 
         /// <summary>
@@ -177,11 +177,11 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns></returns>
         public IList<QuotationAll> GetAllQuotationAllByUserItem(UserItem objEntity)
         {
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
             // objEntity must not be null; its Id is the only filter.
-            obj.Add("UI_Id", objEntity.Id);
-            return this.GetAllQuotationAllByUserItem(obj, null);
+            filter.Add("UI_Id", objEntity.Id);
+            return this.GetAllQuotationAllByUserItem(filter, null);
         }
 
         /// <summary>
