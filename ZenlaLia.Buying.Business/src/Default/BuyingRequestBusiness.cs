@@ -103,7 +103,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole BuyingRequests from BuyingRequest ??????
+        /// Gets the whole BuyingRequests from BuyingRequest
         /// </summary>
         /// <returns>Return a list of BuyingRequest</returns>
         public IList<BuyingRequest> GetAllBuyingRequestBy(object objQuery)
@@ -112,7 +112,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole BuyingRequests from BuyingRequest ??????
+        /// Gets the whole BuyingRequests from BuyingRequest
         /// </summary>
         /// <returns>Return a list of BuyingRequest</returns>
         public IList<BuyingRequest> GetAllBuyingRequestBy(object objQuery, PageStructure page)

@@ -101,7 +101,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ChatRecordss from ChatRecords ??????
+        /// Gets the whole ChatRecordss from ChatRecords
         /// </summary>
         /// <returns>Return a list of ChatRecords</returns>
         public IList<ChatRecords> GetAllChatRecords(object objQuery)
@@ -110,7 +110,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ChatRecordss from ChatRecords ??????
+        /// Gets the whole ChatRecordss from ChatRecords
         /// </summary>
         /// <returns>Return a list of ChatRecords</returns>
         public IList<ChatRecords> GetAllChatRecords(object objQuery, PageStructure page)

@@ -131,7 +131,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ConfigKeys from ConfigKey ??????
+        /// Gets the whole ConfigKeys from ConfigKey
         /// </summary>
         /// <returns>Return a list of ConfigKey</returns>
         public IList<ConfigKey> GetAllConfigKeyBy(object objQuery)
@@ -140,7 +140,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ConfigKeys from ConfigKey ??????
+        /// Gets the whole ConfigKeys from ConfigKey
         /// </summary>
         /// <returns>Return a list of ConfigKey</returns>
         public IList<ConfigKey> GetAllConfigKeyBy(object objQuery, PageStructure page)

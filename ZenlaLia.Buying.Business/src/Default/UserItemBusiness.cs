@@ -143,7 +143,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole UserItems from UserItem ??????
+        /// Gets the whole UserItems from UserItem
         /// </summary>
         /// <returns>Return a list of UserItem</returns>
         public IList<UserItem> GetAllUserItem(object objQuery)
@@ -152,7 +152,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole UserItems from UserItem ??????
+        /// Gets the whole UserItems from UserItem
         /// </summary>
         /// <returns>Return a list of UserItem</returns>
         public IList<UserItem> GetAllUserItem(object objQuery, PageStructure page)
