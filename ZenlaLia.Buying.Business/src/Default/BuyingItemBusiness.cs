@@ -33,8 +33,8 @@ namespace ZenlaLia.Buying.Business.Default
             // 9 and the character can be any of the string's.
             var rand = new Random(Guid.NewGuid().GetHashCode());
             buyingItemCode += rand.Next(0, 10);
-            string str = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
-            buyingItemCode += str[rand.Next(0, str.Length)];
+            string chars = "0123456789abcdefghijkmnpqrstuvwxyzABCDEFGHJKLMNPQRSTUVWXYZ";
+            buyingItemCode += chars[rand.Next(0, chars.Length)];
             return buyingItemCode;
         }
         #region GetById
@@ -47,8 +47,7 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // Only the all-zero GUID is refused; other ids go to the store as given.
             if (id == "00000000-0000-0000-0000-000000000000") throw new BusinessException("Invalid_Id_Value");
-            BuyingItem objEntity = base.GetById("BuyingItem.BuyingItem_GetById", id);
-            return objEntity;
+            return base.GetById("BuyingItem.BuyingItem_GetById", id);
         }
         #endregion
 

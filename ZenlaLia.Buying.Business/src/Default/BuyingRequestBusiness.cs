@@ -25,8 +25,7 @@ namespace ZenlaLia.Buying.Business.Default
             // throws BusinessException for the same case.
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new ArgumentException("Invalid_Id_Value");
-            BuyingRequest obj = GetById("BuyingRequest.BuyingRequest_GetById", id);
-            return obj;
+            return GetById("BuyingRequest.BuyingRequest_GetById", id);
         }
         /// <summary>
         /// Insert a new BuyingRequest into BuyingRequest table
@@ -90,8 +89,7 @@ namespace ZenlaLia.Buying.Business.Default
             }
 
             // A stub entity holding only the Id is passed to the delete statement.
-            BuyingRequest entity;
-            (entity = new BuyingRequest()).Id = id;
+            BuyingRequest entity = new BuyingRequest { Id = id };
             return Delete("BuyingRequest.BuyingRequest_Delete", entity);
         }
 
@@ -105,7 +103,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole BuyingRequests from BuyingRequest ??????
+        /// Gets the whole BuyingRequests from BuyingRequest
         /// </summary>
         /// <returns>Return a list of BuyingRequest</returns>
         public IList<BuyingRequest> GetAllBuyingRequestBy(object objQuery)
@@ -114,7 +112,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole BuyingRequests from BuyingRequest ??????
+        /// Gets the whole BuyingRequests from BuyingRequest
         /// </summary>
         /// <returns>Return a list of BuyingRequest</returns>
         public IList<BuyingRequest> GetAllBuyingRequestBy(object objQuery, PageStructure page)

@@ -24,8 +24,7 @@ namespace ZenlaLia.Buying.Business.Default
             // Numeric ids treat 0 as unset and throw BusinessException.
             if (id == 0)
                 throw new BusinessException("Invalid_Id_Value");
-            ChatRecords obj = GetById("ChatRecords.ChatRecords_GetById", id);
-            return obj;
+            return GetById("ChatRecords.ChatRecords_GetById", id);
         }
         /// <summary>
         /// Insert a new ChatRecords into ChatRecords table
@@ -88,8 +87,7 @@ namespace ZenlaLia.Buying.Business.Default
             }
 
             // A stub object holding only the Id is built for the delete statement's parameter.
-            ChatRecords entity;
-            (entity = new ChatRecords()).Id = id;
+            ChatRecords entity = new ChatRecords { Id = id };
             return Delete("ChatRecords.ChatRecords_Delete", entity);
         }
 
@@ -103,7 +101,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ChatRecordss from ChatRecords ??????
+        /// Gets the whole ChatRecordss from ChatRecords
         /// </summary>
         /// <returns>Return a list of ChatRecords</returns>
         public IList<ChatRecords> GetAllChatRecords(object objQuery)
@@ -112,7 +110,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ChatRecordss from ChatRecords ??????
+        /// Gets the whole ChatRecordss from ChatRecords
         /// </summary>
         /// <returns>Return a list of ChatRecords</returns>
         public IList<ChatRecords> GetAllChatRecords(object objQuery, PageStructure page)

@@ -56,8 +56,7 @@ namespace ZenlaLia.Buying.Business.Default
         {
             if (id == 0)
                 throw new ArgumentException("Invalid_Id_Value");
-            ConfigKey obj = GetById("ConfigKey.ConfigKey_GetById", id);
-            return obj;
+            return GetById("ConfigKey.ConfigKey_GetById", id);
         }
         public int GetCount(Hashtable table)
         {
@@ -118,8 +117,7 @@ namespace ZenlaLia.Buying.Business.Default
             }
 
             // A stub entity holding only the Id is passed to the delete statement.
-            ConfigKey entity;
-            (entity = new ConfigKey()).Id = id;
+            ConfigKey entity = new ConfigKey { Id = id };
             return Delete("ConfigKey.ConfigKey_Delete", entity);
         }
 
@@ -133,7 +131,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ConfigKeys from ConfigKey ??????
+        /// Gets the whole ConfigKeys from ConfigKey
         /// </summary>
         /// <returns>Return a list of ConfigKey</returns>
         public IList<ConfigKey> GetAllConfigKeyBy(object objQuery)
@@ -142,7 +140,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole ConfigKeys from ConfigKey ??????
+        /// Gets the whole ConfigKeys from ConfigKey
         /// </summary>
         /// <returns>Return a list of ConfigKey</returns>
         public IList<ConfigKey> GetAllConfigKeyBy(object objQuery, PageStructure page)

@@ -21,8 +21,7 @@ namespace ZenlaLia.Buying.Business.Default
         /// </summary>
         public int GetCount(Hashtable table)
         {
-            object obj = this.QueryForScalar("ItemBill.ItemBill_GetCount", table);
-            return Convert.ToInt32(obj);
+            return Convert.ToInt32(this.QueryForScalar("ItemBill.ItemBill_GetCount", table));
         }
 
         /// <summary>
@@ -39,9 +38,7 @@ namespace ZenlaLia.Buying.Business.Default
             
             // Calls the base-class overload that takes a statement name, not this method, so there
             // is no recursion.
-            ItemBill itemBill = this.GetById("ItemBill.ItemBill_GetById", id);
-
-            return itemBill;
+            return this.GetById("ItemBill.ItemBill_GetById", id);
         }
         #endregion
 
@@ -206,11 +203,11 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // "BI_Id" is the same key used by DeleteByBuyingItemId, so lookup and delete filter on
             // the same column.
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
-            obj.Add("BI_Id", id);
+            filter.Add("BI_Id", id);
             // This reuses the general GetAll statement with only a buying-item filter.
-            return this.GetAllItemBillByBuyingItem(obj, page);
+            return this.GetAllItemBillByBuyingItem(filter, page);
         }
 
         /// <summary>
@@ -220,11 +217,11 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns></returns>
         public IList<ItemBill> GetAllItemBillByBuyingItem(BuyingItem objEntity)
         {
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
             // objEntity must not be null; its Id becomes the only filter.
-            obj.Add("BI_Id", objEntity.Id);
-            return this.GetAllItemBillByBuyingItem(obj, null);
+            filter.Add("BI_Id", objEntity.Id);
+            return this.GetAllItemBillByBuyingItem(filter, null);
         }
 
         /// <summary>

@@ -25,9 +25,7 @@ namespace ZenlaLia.Buying.Business.Default
             if (id == "00000000-0000-0000-0000-000000000000")
                 throw new BusinessException("Invalid_Id_Value");
             
-            QuotationAll quotationAll = this.GetById("QuotationAll.QuotationAll_GetById", id);
-
-            return quotationAll;
+            return this.GetById("QuotationAll.QuotationAll_GetById", id);
         }
         #endregion
 
@@ -166,10 +164,10 @@ namespace ZenlaLia.Buying.Business.Default
         {
             // Filters by the user item under the key "UI_Id", which the GetAll statement must
             // recognise.
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
-            obj.Add("UI_Id", id);
-            return this.GetAllQuotationAllByUserItem(obj, page);
+            filter.Add("UI_Id", id);
+            return this.GetAllQuotationAllByUserItem(filter, page);
         }
 
         /// <summary>
@@ -179,11 +177,11 @@ namespace ZenlaLia.Buying.Business.Default
         /// <returns></returns>
         public IList<QuotationAll> GetAllQuotationAllByUserItem(UserItem objEntity)
         {
-            var obj = new Hashtable(1);
+            var filter = new Hashtable(1);
 
             // objEntity must not be null; its Id is the only filter.
-            obj.Add("UI_Id", objEntity.Id);
-            return this.GetAllQuotationAllByUserItem(obj, null);
+            filter.Add("UI_Id", objEntity.Id);
+            return this.GetAllQuotationAllByUserItem(filter, null);
         }
 
         /// <summary>

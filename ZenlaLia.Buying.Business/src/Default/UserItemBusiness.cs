@@ -27,8 +27,7 @@ namespace ZenlaLia.Buying.Business.Default
                 throw new BusinessException("Invalid_Id_Value");
             // Calls the base GetById with the statement name, which resolves to the two-argument
             // base overload.
-            UserItem obj = GetById("UserItem.UserItem_GetById", id);
-            return obj;
+            return GetById("UserItem.UserItem_GetById", id);
         }
         /// <summary>
         /// Insert a new UserItem into UserItem table
@@ -130,8 +129,7 @@ namespace ZenlaLia.Buying.Business.Default
 
             // A model object carrying only the Id is built because the delete statement takes an
             // entity parameter.
-            UserItem entity;
-            (entity = new UserItem()).Id = id;
+            UserItem entity = new UserItem { Id = id };
             return Delete("UserItem.UserItem_Delete", entity);
         }
 
@@ -145,7 +143,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole UserItems from UserItem ??????
+        /// Gets the whole UserItems from UserItem
         /// </summary>
         /// <returns>Return a list of UserItem</returns>
         public IList<UserItem> GetAllUserItem(object objQuery)
@@ -154,7 +152,7 @@ namespace ZenlaLia.Buying.Business.Default
         }
 
         /// <summary>
-        /// Gets the whole UserItems from UserItem ??????
+        /// Gets the whole UserItems from UserItem
         /// </summary>
         /// <returns>Return a list of UserItem</returns>
         public IList<UserItem> GetAllUserItem(object objQuery, PageStructure page)
