@@ -25,7 +25,7 @@ namespace ZenlaLia.Buying.Business
         /// <summary>未开启事务的会话
         /// 
         /// </summary>
-        protected IDataSession SliveConn;
+        protected IDataSession SlaveConn;
 
         /// <summary>事务机制
         /// 
@@ -47,7 +47,7 @@ namespace ZenlaLia.Buying.Business
             MainConn = SessionManager.Instance.CreateSession(SessionTypes.Main);
             // All query methods read through this session. Work still uncommitted on the main
             // session's transaction goes through the other session.
-            SliveConn = SessionManager.Instance.CreateSession(SessionTypes.Slive);
+            SlaveConn = SessionManager.Instance.CreateSession(SessionTypes.Slive);
         }
 
         #endregion Constructors 
@@ -73,11 +73,11 @@ namespace ZenlaLia.Buying.Business
         {
             // Each read checks its session first, so a missing session surfaces as a
             // BusinessException rather than a NullReferenceException.
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForObject<T>(query);
+            return SlaveConn.QueryForObject<T>(query);
         }
 
         ///<summary>
@@ -86,11 +86,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>T</returns>
         public virtual T QueryForObject(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForObject<T>(field, entity);
+            return SlaveConn.QueryForObject<T>(field, entity);
         }
 
         /// <summary>
@@ -121,11 +121,11 @@ namespace ZenlaLia.Buying.Business
         public virtual List<TClass> QueryForList<TClass>(string query, PageStructure page) where TClass : class
         {
             // The TClass overloads let a subclass map rows to a type other than its own model T.
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForList<TClass>(query, page);
+            return SlaveConn.QueryForList<TClass>(query, page);
         }
 
         /// <summary>
@@ -152,11 +152,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>IList&lt;T&gt;</returns>
         public virtual List<TClass> QueryForList<TClass>(string field, object entity, PageStructure page) where TClass : class
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForList<TClass>(field, entity, page);
+            return SlaveConn.QueryForList<TClass>(field, entity, page);
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace ZenlaLia.Buying.Business
         public List<TValue> QueryForUnique<TValue>(string query, PageStructure page)
         {
             // Unlike the other read methods, this overload has no session check before the call.
-            return SliveConn.QueryForUnique<TValue>(query, page);
+            return SlaveConn.QueryForUnique<TValue>(query, page);
         }
 
         /// <summary>
@@ -197,11 +197,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>List&lt;TValue&gt;</returns>
         public List<TValue> QueryForUnique<TValue>(string field, object entity, PageStructure page)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForUnique<TValue>(field, entity, page);
+            return SlaveConn.QueryForUnique<TValue>(field, entity, page);
         }
 
         /// <summary>
@@ -210,11 +210,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>DataSet</returns>
         public virtual DataSet QueryForDataSet(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForDataSet(field, entity);
+            return SlaveConn.QueryForDataSet(field, entity);
         }
 
         /// <summary>
@@ -223,11 +223,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>DataSet</returns>
         public virtual DataSet QueryForDataSet(string query)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForDataSet(query);
+            return SlaveConn.QueryForDataSet(query);
         }
 
         /// <summary>
@@ -236,11 +236,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>MapResult</returns>
         public MapResult QueryForMap(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForMap(field, entity);
+            return SlaveConn.QueryForMap(field, entity);
         }
 
         /// <summary>
@@ -249,11 +249,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>MapResult</returns>
         public MapResult QueryForMap(string query)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForMap(query);
+            return SlaveConn.QueryForMap(query);
         }
 
         /// <summary>
@@ -262,13 +262,13 @@ namespace ZenlaLia.Buying.Business
         /// <returns>object</returns>
         public virtual object QueryForScalar(string field, object entity)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
             // The scalar result is returned as the raw object, and callers convert it themselves,
             // for example with Convert.ToInt32.
-            return SliveConn.QueryForScalar(field, entity);
+            return SlaveConn.QueryForScalar(field, entity);
         }
 
         /// <summary>
@@ -277,11 +277,11 @@ namespace ZenlaLia.Buying.Business
         /// <returns>int</returns>
         public virtual object QueryForScalar(string query)
         {
-            if (SliveConn == null)
+            if (SlaveConn == null)
             {
                 throw new BusinessException("Invalid_IDataSession_Type");
             }
-            return SliveConn.QueryForScalar(query);
+            return SlaveConn.QueryForScalar(query);
         }
 
         /// <summary>
