@@ -5,7 +5,7 @@
 <body>
 <form id="form1" runat="server">
 <ul class="categories">
-<% foreach (OA.Model.ProductCate c in li) { %>
+<% foreach (OA.Model.ProductCate c in categories) { %>
 <li data-id="<%= c.Id %>"><%= Server.HtmlEncode(c.Name) %></li>
 <% } %>
 </ul>

@@ -16,10 +16,10 @@ namespace OAWeb
             set;
             get;
         } = new ProductCateBusinessFactory().CreateProductCateBusiness();
-        protected IList<ProductCate> li = new List<ProductCate>();
+        protected IList<ProductCate> categories = new List<ProductCate>();
         protected void Page_Load(object sender, EventArgs e)
         {
-            li = ProCateBll.GetAllRecord();
+            categories = ProCateBll.GetAllRecord();
 
         }
 
